@@ -1,0 +1,195 @@
+using System;
+using System.Linq;
+using System.ComponentModel;
+
+using Csla;
+using Csla.Data;
+using Csla.Validation;
+using OpenExpressApp.ORM;
+using System.Reflection;
+using BRARORIA.DBModule;
+
+namespace BRARORIA.EHR.Library
+{
+    /// <summary>
+    /// Entity for one row of SysUserFunction, keyed by UserFunctionID, linking a user to a
+    /// function.
+    /// </summary>
+    [Serializable()]
+    [lite.Table(Name = "SysUserFunction")]
+    [BRARORIA.DBModule.Table("SysUserFunction", "UserFunctionID")]
+    public class SysUserFunction : BaseEntity
+    {
+        #region UserFunctionID Property
+
+        private static PropertyInfo<Guid> UserFunctionIDProperty = RegisterProperty<Guid>(typeof(SysUserFunction), new PropertyInfo<Guid>("UserFunctionID"));
+        [lite.PK]
+        [lite.Column]
+        [System.ComponentModel.DataObjectField(true, true)]
+        public Guid UserFunctionID
+        {
+            get { return GetProperty<Guid>(UserFunctionIDProperty); }
+
+            set { SetProperty(UserFunctionIDProperty, value); }
+        }
+        #endregion
+
+        #region UserID Property
+
+        /// <summary>
+        /// The field is named RoleIDProperty but is registered under "UserID", and it is the
+        /// backing store for the UserID property.
+        /// </summary>
+        private static PropertyInfo<Guid> RoleIDProperty = RegisterProperty<Guid>(typeof(SysUserFunction), new PropertyInfo<Guid>("UserID"));
+        [lite.Column]
+        public Guid UserID
+        {
+            get { return GetProperty<Guid>(RoleIDProperty); }
+
+            set { SetProperty(RoleIDProperty, value); }
+        }
+        #endregion
+
+        #region FunctionID Property
+
+        private static PropertyInfo<Guid> FunctionIDProperty = RegisterProperty<Guid>(typeof(SysUserFunction), new PropertyInfo<Guid>("FunctionID"));
+        [lite.Column]
+        public Guid FunctionID
+        {
+            get { return GetProperty<Guid>(FunctionIDProperty); }
+
+            set { SetProperty(FunctionIDProperty, value); }
+        }
+        #endregion
+
+        /// <summary>
+        /// This and the other string permissions below are plain fields, so setting them does not
+        /// mark the object dirty or run rules.
+        /// </summary>
+        private string _OperateRangeType;
+        /// <summary>
+        /// 菜单权限
+        /// </summary>
+        [lite.Column]
+        public string OperateRangeType
+        {
+            get { return _OperateRangeType; }
+            set { _OperateRangeType = value; }
+        }
+
+        private string _BarItems;
+        /// <summary>
+        /// 操作按钮权限
+        /// </summary>
+        [lite.Column]
+        public string BarItems
+        {
+            get { return _BarItems; }
+            set { _BarItems = value; }
+        }
+
+        private string _Depts;
+        /// <summary>
+        /// 科室权限
+        /// </summary>
+        [lite.Column]
+        public string Depts
+        {
+            get { return _Depts; }
+            set { _Depts = value; }
+        }
+
+        private string _Condition;
+        /// <summary>
+        /// 条件权限
+        /// </summary>
+        [lite.Column]
+        public string Condition
+        {
+            get { return _Condition; }
+            set { _Condition = value; }
+        }
+
+        /// <summary>
+        /// No rules are added, so a new object is always valid.
+        /// </summary>
+        protected override void AddBusinessRules()
+        {
+
+        }
+
+
+
+        #region Factory Methods
+
+        public SysUserFunction()
+        {
+        }
+        public static SysUserFunction New()
+        {
+            return DataPortal.Create<SysUserFunction>();
+        }
+
+
+
+        /// <summary>
+        /// The parameter is named RoleFunctionID, but its value is matched against the
+        /// UserFunctionID key.
+        /// </summary>
+        public static SysUserFunction Get(Guid RoleFunctionID)
+        {
+            return DataPortal.Fetch<SysUserFunction>(new SingleLazyCriteria<SysUserFunction, System.Guid>(RoleFunctionID, false));
+        }
+
+        /// <summary>
+        /// Deletes by key without loading the object first.
+        /// </summary>
+        public static void Delete(Guid RoleFunctionID)
+        {
+            DataPortal.Delete(RoleFunctionID);
+        }
+        #endregion
+
+        #region Data Access
+
+        /// <summary>
+        /// RunLocal keeps creation on the client, so no database round trip is made for a new
+        /// object.
+        /// </summary>
+        [RunLocal]
+        protected override void DataPortal_Create()
+        {
+            ValidationRules.CheckRules();
+        }
+
+        /// <summary>
+        /// Expects exactly one matching row. If none matches, r[0] throws an index exception.
+        /// </summary>
+        private void DataPortal_Fetch(Guid RoleFunctionID)
+        {
+            using (ConnectionManager<System.Data.SqlClient.SqlConnection> cm = ConnectionManager<System.Data.SqlClient.SqlConnection>.GetManager("ConnString"))
+            {
+                lite.IDb db = DbFactory.Instance.GetDb(cm.Connection);
+                lite.IQuery q = db.Query();
+                q.Constrain("UserFunctionID").Equal(RoleFunctionID);
+
+                SysUserFunction[] r = db.Select<SysUserFunction>(q);
+
+                // LoadProperty sets values without marking the object dirty or running rules, so a
+                // freshly fetched object is not seen as changed.
+                LoadProperty<System.Guid>(UserFunctionIDProperty, r[0].UserFunctionID);
+                LoadProperty<System.Guid>(RoleIDProperty, r[0].UserID);
+                LoadProperty<System.Guid>(FunctionIDProperty, r[0].FunctionID);
+            }
+        }
+
+
+        [Transactional(TransactionalTypes.TransactionScope)]
+        protected override void DataPortal_DeleteSelf()
+        {
+            DataPortal_Delete(SysUserFunction.UserFunctionIDProperty);
+        }
+
+        #endregion
+    }
+}
