@@ -203,7 +203,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid PostID)
         {
             // The bare PostID Guid is the delete criteria.
-            DataPortal.Delete(PostID);
+            DataPortal.Delete<V_DatPost>(PostID);
         }
 
 	    #endregion // Business Methods

@@ -174,7 +174,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
         {
             // The Guid itself is the delete criteria.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_datSkillCategory>(ID);
         }
 
 	    #endregion // Business Methods

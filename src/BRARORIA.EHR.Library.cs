@@ -138,7 +138,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkNoWorkResultConfig>(ID);
         }
 		
 #endregion

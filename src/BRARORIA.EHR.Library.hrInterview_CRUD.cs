@@ -178,7 +178,7 @@ namespace BRARORIA.EHR.Library
         {
             // Passes the bare Guid as the criteria, so a DataPortal_Delete overload accepting a
             // Guid has to handle it.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrInterview>(ID);
         }
 
 	    #endregion // Business Methods

@@ -367,7 +367,7 @@ namespace BRARORIA.EHR.Library
         {
             // Only the id is passed to the data portal, so this overload does not load the object
             // before it is deleted.
-            DataPortal.Delete(CompanyID);
+            DataPortal.Delete<DatCompanyInfo>(CompanyID);
         }
         #endregion
 

@@ -670,7 +670,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid DeptID)
         {
-            DataPortal.Delete(DeptID);
+            DataPortal.Delete<DatDepartment>(DeptID);
         }
 
         /// <summary>

@@ -222,16 +222,6 @@ namespace BRARORIA.EHR.Library
                 Csla.Validation.CommonRules.StringMaxLength,
                 new Csla.Validation.CommonRules.MaxLengthRuleArgs("Mobile", 20));
 
-            //电话
-            ValidationRules.AddRule(
-               Csla.Validation.CommonRules.StringRequired,
-               "ExtelePhone");
-            // No property registered on this class is named ExtelePhone, so this pair refers to a
-            // name with no matching property.
-            ValidationRules.AddRule(
-                Csla.Validation.CommonRules.StringMaxLength,
-                new Csla.Validation.CommonRules.MaxLengthRuleArgs("ExtelePhone", 20));
-
             //状态
             ValidationRules.AddRule(
                Csla.Validation.CommonRules.StringRequired,
@@ -319,7 +309,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="EmpID">人员ID</param>
         public static void Delete(Guid EmpID)
         {
-            DataPortal.Delete(EmpID);
+            DataPortal.Delete<DatEmployee>(EmpID);
         }
 
         /// <summary>

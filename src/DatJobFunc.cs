@@ -99,7 +99,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(string JFCode)
         {
-            DataPortal.Delete(JFCode);
+            DataPortal.Delete<DatJobFunc>(JFCode);
         }
 
         /// <summary>

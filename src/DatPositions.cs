@@ -165,7 +165,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(System.Guid PositionID)
 		{
-			DataPortal.Delete(PositionID);
+			DataPortal.Delete<DatPositions>(PositionID);
 		}
 
 

@@ -191,7 +191,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid PostID)
         {
             //实体删除加开始
-            DataPortal.Delete(PostID);
+            DataPortal.Delete<DatPost>(PostID);
             //实体删除加结束
 
         }

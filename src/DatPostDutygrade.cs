@@ -86,7 +86,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<DatPostDutygrade>(ID);
         }
 		
 		#endregion // 工厂方法

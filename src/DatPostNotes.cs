@@ -81,7 +81,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<DatPostNotes>(ID);
 		}
 
 

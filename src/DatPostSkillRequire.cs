@@ -94,7 +94,7 @@ namespace BRARORIA.EHR.Library
         {
             // The bare Guid is the criteria, so the data portal sends it to the delete handler
             // that accepts that type.
-            Csla.DataPortal.Delete(ID);
+            Csla.DataPortal.Delete<DatPostSkillRequire>(ID);
         }
 
         #endregion

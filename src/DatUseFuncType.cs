@@ -84,7 +84,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(string JFCode)
 		{
-			DataPortal.Delete(JFCode);
+			DataPortal.Delete<DatUseFuncType>(JFCode);
 		}
 
 

@@ -325,7 +325,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid UserID)
         {
-            DataPortal.Delete(UserID);
+            DataPortal.Delete<DatUser>(UserID);
         }
 
         #endregion

@@ -218,7 +218,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(string id)
         {
-            DataPortal.Delete(id);
+            DataPortal.Delete<DeptInfo>(id);
         }
         #endregion
 

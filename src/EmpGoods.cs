@@ -9,7 +9,7 @@ namespace BRARORIA.EHR.Library
     /// 物品表
     /// </summary>
     [Serializable]
-    [TableAttribute("EmpGoods", "Goods")]
+    [BRARORIA.DBModule.TableAttribute("EmpGoods", "GoodsID")]
     [lite.TableAttribute(Name = "EmpGoods")]
     public class EmpGoods : BaseEntity
     {

@@ -96,7 +96,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">主键</param>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<EmployeePastTimeDepts>(ID);
         }
 
         [RunLocal]

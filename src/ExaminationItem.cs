@@ -149,7 +149,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<ExaminationItem>(ID);
         }
 
 

@@ -102,7 +102,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">要删除的ExaminationObject的ID。</param>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<ExaminationObject>(ID);
         }
 
         #endregion

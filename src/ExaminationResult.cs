@@ -159,7 +159,7 @@ namespace BRARORIA.EHR.Library
         /// <summary>
         /// Deletion is by key alone, so the record does not have to be loaded first.
         /// </summary>
-        public static void Delete(Guid ID) { DataPortal.Delete(ID); }
+        public static void Delete(Guid ID) { DataPortal.Delete<ExaminationResult>(ID); }
 
         #region Data Access Portal
         /// <summary>

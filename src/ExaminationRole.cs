@@ -235,7 +235,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // Deletes by key without loading the object first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<ExaminationRole>(ID);
         }
         #endregion
 

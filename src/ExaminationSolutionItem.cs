@@ -89,7 +89,7 @@ namespace BRARORIA.EHR.Library {
             return Csla.DataPortal.Fetch<ExaminationSolutionItem>( new Csla.SingleLazyCriteria<ExaminationSolutionItem, Guid>(ID, false) );
         }
         public static void Delete(Guid ID) {
-            Csla.DataPortal.Delete(ID);
+            Csla.DataPortal.Delete<ExaminationSolutionItem>(ID);
         }
 
 

@@ -159,7 +159,7 @@ namespace BRARORIA.EHR.Library
         }
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<ExaminationStandard>(ID);
         }
         #endregion
 

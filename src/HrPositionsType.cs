@@ -136,7 +136,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="PTypeID">The PTypeID of the HrPositionsType to delete.</param>
         public static void Delete(Guid PTypeID)
         {
-            DataPortal.Delete(PTypeID);
+            DataPortal.Delete<HrPositionsType>(PTypeID);
         }
         #endregion
 

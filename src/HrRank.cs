@@ -249,7 +249,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid RankID)
         {
             // Removes the rank by key without loading it first.
-            DataPortal.Delete(RankID);
+            DataPortal.Delete<HrRank>(RankID);
         }
 
         /// <summary>

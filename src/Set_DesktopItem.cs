@@ -17,7 +17,7 @@ namespace BRARORIA.EHR.Library
     /// 桌面按钮
     /// </summary>
     [Serializable]
-    [TableAttribute("Set_DesktopItem", "DesktopItemID")]
+    [BRARORIA.DBModule.TableAttribute("Set_DesktopItem", "DesktopItemID")]
     [lite.TableAttribute(Name = "Set_DesktopItem")]
     public class Set_DesktopItem : BaseEntity
     {
@@ -197,7 +197,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid DesktopItemID)
         {
-            DataPortal.Delete(DesktopItemID);
+            DataPortal.Delete<Set_DesktopItem>(DesktopItemID);
         }
         [Transactional(TransactionalTypes.TransactionScope)]
         protected override void DataPortal_DeleteSelf()

@@ -139,7 +139,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(System.Guid UserDesktopItemID)
 		{
-			DataPortal.Delete(UserDesktopItemID);
+			DataPortal.Delete<Set_UserDesktopItem>(UserDesktopItemID);
 		}
 		#endregion
 

@@ -202,7 +202,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid FunctionId)
         {
-            DataPortal.Delete(FunctionId);
+            DataPortal.Delete<SysFunction>(FunctionId);
         }
 
         #endregion
@@ -444,7 +444,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid FunctionId)
         {
-            DataPortal.Delete(FunctionId);
+            DataPortal.Delete<V_FunctionRight>(FunctionId);
         }
 
         #endregion

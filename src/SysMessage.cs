@@ -102,7 +102,7 @@ namespace BRARORIA.EHR.Library
 		public static void Delete(Guid MessageID)
 		{
 			// Removes a message by key without loading it.
-			DataPortal.Delete(MessageID);
+			DataPortal.Delete<SysMessage>(MessageID);
 		}
 
 		/// <summary>

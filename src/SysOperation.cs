@@ -178,7 +178,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid OperationID)
         {
-            DataPortal.Delete(OperationID);
+            DataPortal.Delete<SysOperation>(OperationID);
         }
 
         /// <summary>

@@ -149,7 +149,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="RoleID">要删除对象的id。</param>
 		public static void Delete(Guid RoleID)
 		{
-			DataPortal.Delete(RoleID);
+			DataPortal.Delete<SysRole>(RoleID);
 		}
 
         #endregion

@@ -137,7 +137,7 @@ namespace BRARORIA.EHR.Library
     	
     	public static void Delete(System.Guid RoleDataPermissionID)
     	{
-    		DataPortal.Delete(RoleDataPermissionID);
+    		DataPortal.Delete<SysRoleDataPermission>(RoleDataPermissionID);
     	}
 
     	#endregion

@@ -151,7 +151,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid RoleFunctionID)
         {
-            DataPortal.Delete(RoleFunctionID);
+            DataPortal.Delete<SysRoleFunction>(RoleFunctionID);
         }
         #endregion
 

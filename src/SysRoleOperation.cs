@@ -93,7 +93,7 @@ namespace BRARORIA.EHR.Library
 
 	public static void Delete(System.Guid RoleOperationID)
 	{
-       Csla.DataPortal.Delete(RoleOperationID);
+       Csla.DataPortal.Delete<SysRoleOperation>(RoleOperationID);
     }
    
 	/// <summary>

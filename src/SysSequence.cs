@@ -45,7 +45,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid SequenceID)
         {
-            DataPortal.Delete(SequenceID);
+            DataPortal.Delete<SysSequence>(SequenceID);
         }
         #endregion
 

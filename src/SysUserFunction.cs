@@ -146,7 +146,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid RoleFunctionID)
         {
-            DataPortal.Delete(RoleFunctionID);
+            DataPortal.Delete<SysUserFunction>(RoleFunctionID);
         }
         #endregion
 

@@ -98,7 +98,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid UserRoleID)
         {
-            DataPortal.Delete(UserRoleID);
+            DataPortal.Delete<SysUserRole>(UserRoleID);
         }
 
         #endregion

@@ -141,7 +141,7 @@ namespace BRARORIA.EHR.Library
 	
 		public static void Delete(Guid PhraseID)
 		{
-			DataPortal.Delete(PhraseID);
+			DataPortal.Delete<V_DatDutyGrade>(PhraseID);
 		}
 		#endregion
 		

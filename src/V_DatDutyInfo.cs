@@ -133,7 +133,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
         {
             //实体删除加开始
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_DatDutyInfo>(ID);
             //实体删除加结束
 
         }

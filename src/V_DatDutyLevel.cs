@@ -131,7 +131,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(Guid PhraseID)
 		{
-			DataPortal.Delete(PhraseID);
+			DataPortal.Delete<V_DatDutyLevel>(PhraseID);
 		}
 
 		/// <summary>

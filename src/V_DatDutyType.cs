@@ -187,7 +187,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="PhraseID">The PhraseID of the object to delete.</param>
         public static void Delete(Guid PhraseID)
         {
-            DataPortal.Delete(PhraseID);
+            DataPortal.Delete<V_DatDutyType>(PhraseID);
         }
 
         #endregion

@@ -247,7 +247,7 @@ namespace BRARORIA.EHR.Library
     	/// </summary>
     	public static void Delete(System.Guid PositionID)
     	{
-    		DataPortal.Delete(PositionID);
+    		DataPortal.Delete<V_DatPositions>(PositionID);
     	}
 
     	#endregion

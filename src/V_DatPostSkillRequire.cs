@@ -241,7 +241,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">The ID of the object to delete.</param>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_DatPostSkillRequire>(ID);
         }
 
         #endregion

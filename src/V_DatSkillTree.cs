@@ -102,7 +102,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_DatSkillTree>(ID);
         }
 		
 		#endregion // 工厂方法

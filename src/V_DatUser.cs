@@ -226,7 +226,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid UserID)
         {
-            DataPortal.Delete(UserID);
+            DataPortal.Delete<V_DatUser>(UserID);
         }
 
         [RunLocal]

@@ -228,7 +228,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // Static delete by key, without first loading the object.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationItem>(ID);
         }
         #endregion
 

@@ -52,7 +52,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationObject>(ID);
         }
 
         #endregion

@@ -210,7 +210,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationPlan>(ID);
         }
         #endregion
 

@@ -235,7 +235,7 @@ namespace BRARORIA.EHR.Library {
         public static void Delete(Guid ID) {
             // Delete goes through the data portal with the bare Guid as criteria, so a
             // DataPortal_Delete overload that accepts a Guid must exist in the class or its base.
-            Csla.DataPortal.Delete(ID);
+            Csla.DataPortal.Delete<V_ExaminationResult>(ID);
         }
 
 

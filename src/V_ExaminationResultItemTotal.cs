@@ -284,7 +284,7 @@ namespace BRARORIA.EHR.Library
 
             // Only the key goes to the data portal, so the object is never loaded before the
             // delete.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationResultItemTotal>(ID);
         }
         [RunLocal]
         protected override void DataPortal_Create()

@@ -468,7 +468,7 @@ namespace BRARORIA.EHR.Library
         {
             // The bare Guid is handed to the data portal as the delete criteria. Which method
             // receives it depends on the base class.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationRole>(ID);
         }
 
         /// <summary>

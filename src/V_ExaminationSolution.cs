@@ -118,7 +118,7 @@ namespace BRARORIA.EHR.Library
 	
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_ExaminationSolution>(ID);
 		}
 		#endregion
 		

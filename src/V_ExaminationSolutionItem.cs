@@ -156,7 +156,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationSolutionItem>(ID);
         }
 
         #endregion

@@ -151,7 +151,7 @@ namespace BRARORIA.EHR.Library
         {
 
             // Sends only the Guid, so the data portal needs a DataPortal_Delete that accepts it.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_ExaminationStandard>(ID);
         }
         [RunLocal]
         protected override void DataPortal_Create()

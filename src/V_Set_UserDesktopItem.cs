@@ -160,7 +160,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Int32 Sort)
         {
-            DataPortal.Delete(Sort);
+            DataPortal.Delete<V_Set_UserDesktopItem>(Sort);
         }
         #endregion
 

@@ -248,7 +248,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid DataLogID)
         {
             // Deletes by key without loading the log entry first.
-            DataPortal.Delete(DataLogID);
+            DataPortal.Delete<V_SysDataLog>(DataLogID);
         }
         #endregion
 

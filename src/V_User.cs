@@ -355,7 +355,7 @@ namespace BRARORIA.EHR.Library
       {
           // Passes the bare Guid, so the portal looks for a DataPortal_Delete overload that
           // accepts it.
-          DataPortal.Delete(UserID);
+          DataPortal.Delete<V_User>(UserID);
       }
 
       [RunLocal]

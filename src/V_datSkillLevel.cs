@@ -174,7 +174,7 @@ namespace BRARORIA.EHR.Library
 
 	public static void Delete(System.Guid SkillID)
 	{
-       Csla.DataPortal.Delete(SkillID);
+       Csla.DataPortal.Delete<V_datSkillLevel>(SkillID);
     }
    
 	/// <summary>

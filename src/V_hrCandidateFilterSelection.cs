@@ -298,7 +298,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(String PlanName)
         {
-            DataPortal.Delete(PlanName);
+            DataPortal.Delete<V_hrCandidateFilterSelection>(PlanName);
         }
         #endregion
 

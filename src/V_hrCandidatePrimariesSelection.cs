@@ -193,7 +193,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(string PlanName)
         {
             // The plan name string is the delete criteria.
-            DataPortal.Delete((string)PlanName);
+            DataPortal.Delete<V_hrCandidatePrimariesSelection>((string)PlanName);
         }
         #endregion
 

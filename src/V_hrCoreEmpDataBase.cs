@@ -298,7 +298,7 @@ namespace BRARORIA.EHR.Library
 
 			// Passes the bare Guid as criteria; whatever handles it lives in the base entity, not
 			// in this class.
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_hrCoreEmpDataBase>(ID);
 
 		}
 

@@ -255,7 +255,7 @@ namespace BRARORIA.EHR.Library
         /// <summary>
         /// Deletion is by key alone, without loading the employee first.
         /// </summary>
-        public static void Delete(Guid ID) { DataPortal.Delete(ID); }
+        public static void Delete(Guid ID) { DataPortal.Delete<V_hrEmployeeBuZaiZhi>(ID); }
 
         #region Data Access Portal
         /// <summary>

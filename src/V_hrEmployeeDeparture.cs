@@ -210,7 +210,7 @@ namespace BRARORIA.EHR.Library
         {
             // Deletion by ID goes through the data portal; this class defines no handler that
             // takes the ID alone.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_hrEmployeeDeparture>(ID);
         }
 
         #endregion

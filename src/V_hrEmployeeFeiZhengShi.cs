@@ -275,7 +275,7 @@ namespace BRARORIA.EHR.Library {
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_hrEmployeeFeiZhengShi>(ID);
         }
 
         /// <summary>

@@ -193,7 +193,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // The bare Guid is the delete criteria.
-            DataPortal.Delete((System.Guid)ID);
+            DataPortal.Delete<V_hrEmployeeLiZhi>((System.Guid)ID);
         }
         #endregion
 

@@ -223,7 +223,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">要删除的V_hrEmployeeOther的ID。</param>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_hrEmployeeOther>(ID);
         }
 
         #endregion

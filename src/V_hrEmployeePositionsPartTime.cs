@@ -157,7 +157,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // Deletes by key through the DataPortal without loading the object.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_hrEmployeePositionsPartTime>(ID);
         }
 
         #endregion

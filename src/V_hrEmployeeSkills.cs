@@ -198,7 +198,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_hrEmployeeSkills>(ID);
         }
 
         #endregion

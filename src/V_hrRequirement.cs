@@ -213,7 +213,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // Deletes by key through the DataPortal without fetching the object first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_hrRequirement>(ID);
         }
 
         #endregion

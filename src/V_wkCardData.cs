@@ -148,7 +148,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkCardData>(ID);
         }
         /// <summary>
         /// Runs on the client and checks all rules at once, so a new punch record is invalid until

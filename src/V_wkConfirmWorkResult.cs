@@ -727,7 +727,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
 		{
             // The bare ID is passed to the data portal as the delete criteria.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkConfirmWorkResult>(ID);
         }
 		#endregion
 

@@ -398,7 +398,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(string CName)
 		{
-			DataPortal.Delete(CName);
+			DataPortal.Delete<V_wkEmpMonthWorkResult>(CName);
 		}
 		#endregion
 

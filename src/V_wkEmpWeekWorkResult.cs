@@ -392,7 +392,7 @@ namespace BRARORIA.EHR.Library
         {
             // The bare CName string is the criteria, so it goes to the delete handler that accepts
             // a string.
-            Csla.DataPortal.Delete(CName);
+            Csla.DataPortal.Delete<V_wkEmpWeekWorkResult>(CName);
         }
 
         #endregion

@@ -415,7 +415,7 @@ namespace BRARORIA.EHR.Library
         {
 			// The key string itself is handed to the data portal as the delete criteria, so the
 			// delete handler must accept a plain string key.
-			DataPortal.Delete(CName);
+			DataPortal.Delete<V_wkEmpYearWorkResult>(CName);
         }
 		
         /// <summary>

@@ -232,7 +232,7 @@ namespace BRARORIA.EHR.Library
         {
             // The bare Guid is passed as the criteria, so it is matched to a delete handler that
             // takes a Guid.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkEmployeeOvertimeLeaveWorkBill>(ID);
         }
 
         #endregion // Factory Methods

@@ -372,7 +372,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">单据ID</param>
         public static void Delete(Guid ID)
 		{
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkEmployeeOvertimeWorkBill>(ID);
         }
         #endregion
 

@@ -304,7 +304,7 @@ namespace BRARORIA.EHR.Library
 		{
 			 // This sends the raw Guid as the delete criteria, so the type's delete handling must
 			 // accept a Guid.
-			 Csla.DataPortal.Delete(ID);
+			 Csla.DataPortal.Delete<V_wkEmployeeTripWorkBill>(ID);
 		}
 
 		/// <summary>

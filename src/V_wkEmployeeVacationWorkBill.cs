@@ -350,7 +350,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkEmployeeVacationWorkBill>(ID);
         }
         /// <summary>
         /// RunLocal keeps creation on the client, since nothing here reads the database; CheckRules

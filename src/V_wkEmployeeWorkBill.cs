@@ -315,7 +315,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkEmployeeWorkBill>(ID);
         }
 
         /// <summary>

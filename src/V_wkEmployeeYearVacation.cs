@@ -244,7 +244,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkEmployeeYearVacation>(ID);
         }
 
         /// <summary>

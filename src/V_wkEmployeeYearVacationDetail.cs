@@ -152,7 +152,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_wkEmployeeYearVacationDetail>(ID);
 		}
 		#endregion
 

@@ -199,7 +199,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_wkHandwork>(ID);
 		}
 		#endregion
 

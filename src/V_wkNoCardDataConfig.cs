@@ -150,7 +150,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkNoCardDataConfig>(ID);
         }
         #endregion
 

@@ -151,7 +151,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkNoScheduling>(ID);
         }
         #endregion
 

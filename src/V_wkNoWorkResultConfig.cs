@@ -18,7 +18,7 @@ namespace BRARORIA.EHR.Library
     /// to create, fetch and delete records.
     /// </summary>
     [Serializable]
-    [TableAttribute("V_wkNoWorkResultConfig", "ID")]
+    [BRARORIA.DBModule.TableAttribute("V_wkNoWorkResultConfig", "ID")]
     [lite.TableAttribute(Name = "V_wkNoWorkResultConfig")]
     public class V_wkNoWorkResultConfig : BaseEntity
     {
@@ -121,7 +121,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkNoWorkResultConfig>(ID);
         }
         [Transactional(TransactionalTypes.TransactionScope)]
         protected override void DataPortal_DeleteSelf()

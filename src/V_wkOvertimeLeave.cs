@@ -320,7 +320,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkOvertimeLeave>(ID);
         }
 
         /// <summary>

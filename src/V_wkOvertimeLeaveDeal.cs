@@ -301,7 +301,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkOvertimeLeaveDeal>(ID);
         }
 
         /// <summary>

@@ -202,7 +202,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid EmployeeID)
         {
-            DataPortal.Delete(EmployeeID);
+            DataPortal.Delete<V_wkOvertimeLeaveTotal>(EmployeeID);
         }
 
         #endregion

@@ -752,7 +752,7 @@ namespace BRARORIA.EHR.Library
 		public static void Delete(System.Guid ID)
 		{
 			// The ID is handed to the data portal as the criteria for the delete.
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_wkProjectWorkResult>(ID);
 		}
 		
 		/// <summary>

@@ -203,7 +203,7 @@ ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
     {
         // Deleting by key sends just the EmployeeID Guid through the data portal, without loading
         // the row.
-        DataPortal.Delete(EmployeeID);
+        DataPortal.Delete<V_wkRemTOvertimeLeave>(EmployeeID);
     }
 
     #endregion

@@ -271,7 +271,7 @@ ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
     public static void Delete(System.Guid ID)
     {
         // The static delete hands only the Guid to the data portal, so no object is loaded first.
-        DataPortal.Delete(ID);
+        DataPortal.Delete<V_wkScheduling>(ID);
     }
 
     #endregion

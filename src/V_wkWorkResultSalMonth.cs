@@ -361,7 +361,7 @@ namespace BRARORIA.EHR.Library
 		public static void Delete(System.Guid ID)
 		{
             // Deletes by key without loading the object.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkWorkResultSalMonth>(ID);
 		}
 		/// <summary>
 		/// Creates a new object.

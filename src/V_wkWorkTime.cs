@@ -229,7 +229,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_wkWorkTime>(ID);
         }
 
         #endregion

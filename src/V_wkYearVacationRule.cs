@@ -158,7 +158,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid id)
         {
-            DataPortal.Delete(id);
+            DataPortal.Delete<V_wkYearVacationRule>(id);
         }
         #endregion
 

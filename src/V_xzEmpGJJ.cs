@@ -247,7 +247,7 @@ namespace BRARORIA.EHR.Library
 		/// 通过向DataPortal调用DataPortal_Delete方法来实现从数据源删除ID的数据
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_xzEmpGJJ>(ID);
 		}
 		#region Custom	Code
 		#region 业务规则设置

@@ -93,7 +93,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_xzEmpGJJTotal>(ID);
         }
 
         #endregion

@@ -170,7 +170,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">要删除的V_xzEmpInsuranceConfig的ID。</param>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_xzEmpInsuranceConfig>(ID);
         }
 
         #endregion

@@ -157,7 +157,7 @@ namespace BRARORIA.EHR.Library
 	
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<V_xzEmpInsuranceDeptTotal>(ID);
 		}
 		#endregion
 		

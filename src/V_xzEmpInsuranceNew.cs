@@ -283,7 +283,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<V_xzEmpInsuranceNew>(ID);
         }
 		
 		#endregion // 工厂方法

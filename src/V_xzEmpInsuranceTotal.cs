@@ -88,7 +88,7 @@ namespace BRARORIA.EHR.Library
         /// <summary>
         /// Deletion is by the year-month key alone, without loading the record first.
         /// </summary>
-        public static void Delete(string YearMonth) { DataPortal.Delete(YearMonth); }
+        public static void Delete(string YearMonth) { DataPortal.Delete<V_xzEmpInsuranceTotal>(YearMonth); }
 
         #region Data Access Portal
         /// <summary>

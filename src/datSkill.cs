@@ -180,7 +180,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<datSkill>(ID);
         }
 
         /// <summary>

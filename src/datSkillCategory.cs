@@ -148,7 +148,7 @@ namespace BRARORIA.EHR.Library
 		public static void Delete(Guid ID)
 		{
 			// Deletes by key without loading the record.
-			DataPortal.Delete(ID);
+			DataPortal.Delete<datSkillCategory>(ID);
 		}
 
 		/// <summary>

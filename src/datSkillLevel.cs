@@ -115,7 +115,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<datSkillLevel>(ID);
 		}
 
 

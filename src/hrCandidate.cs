@@ -473,7 +473,7 @@ namespace BRARORIA.EHR.Library {
         /// <param name="ID">The ID of the hrCandidate to delete.</param>
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrCandidate>(ID);
         }
         #endregion
         #region Data Access Portal

@@ -182,7 +182,7 @@ namespace BRARORIA.EHR.Library
 		{
 			// Removes the step by key only. Nothing here touches other steps of the same
 			// candidate.
-			DataPortal.Delete(ID);
+			DataPortal.Delete<hrCandidateSelection>(ID);
 		}
 
 		[RunLocal]

@@ -164,7 +164,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrCoreEmpDataBase>(ID);
         }
 
         [RunLocal]

@@ -679,7 +679,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
 		{
             // Deletes by identifier through the data portal, without loading the record first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrEmployee>(ID);
 		}
 		#endregion
 

@@ -160,7 +160,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<hrEmployeeAffairs>(ID);
 		}
 
 

@@ -178,7 +178,7 @@ namespace BRARORIA.EHR.Library {
         /// <param name="ID">The ID of the hrEmployeeContracts to delete.</param>
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrEmployeeContracts>(ID);
         }
         #endregion
         #region Data Access Portal

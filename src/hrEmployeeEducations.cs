@@ -289,7 +289,7 @@ namespace BRARORIA.EHR.Library
 
 		{
 
-			DataPortal.Delete(ID);
+			DataPortal.Delete<hrEmployeeEducations>(ID);
 
 		}
 

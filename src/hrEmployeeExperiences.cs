@@ -240,7 +240,7 @@ namespace BRARORIA.EHR.Library
         {
             // The key is passed bare, so the portal looks for a DataPortal_Delete that takes a
             // Guid on this class or its base.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrEmployeeExperiences>(ID);
         }
 
         /// <summary>

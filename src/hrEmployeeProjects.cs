@@ -156,7 +156,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrEmployeeProjects>(ID);
         }
 
         /// <summary>

@@ -359,7 +359,7 @@ namespace BRARORIA.EHR.Library
 
 		{
 
-			DataPortal.Delete(ID);
+			DataPortal.Delete<hrEmployeeSalary>(ID);
 
 		}
 

@@ -179,7 +179,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">主键</param>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrEmployeeSkills>(ID);
         }
 
         #endregion

@@ -229,7 +229,7 @@ namespace BRARORIA.EHR.Library
 	public static void Delete(System.Guid ID)
 	{
        // Deletes by key without loading the object first.
-       Csla.DataPortal.Delete(ID);
+       Csla.DataPortal.Delete<hrEmployeeTrainings>(ID);
     }
    
 	/// <summary>

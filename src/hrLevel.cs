@@ -143,7 +143,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid LevelID)
         {
-            DataPortal.Delete(LevelID);
+            DataPortal.Delete<HrLevel>(LevelID);
         }
 
 		#endregion

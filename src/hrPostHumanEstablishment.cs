@@ -109,7 +109,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
         {
             //实体删除加开始
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrPostHumanEstablishment>(ID);
             //实体删除加结束
 
         }

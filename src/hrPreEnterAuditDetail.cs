@@ -120,7 +120,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid DetailID)
         {
-            DataPortal.Delete(DetailID);
+            DataPortal.Delete<hrPreEnterAuditDetail>(DetailID);
         }
 
 

@@ -187,7 +187,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrRecruitmentPlan>(ID);
         }
 
         [RunLocal]

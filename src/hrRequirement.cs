@@ -269,7 +269,7 @@ ValidationRules.AddRule(CommonRules.StringRequired, "ApplyPostID");
         /// </summary>
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<hrRequirement>(ID);
         }
         #endregion
 

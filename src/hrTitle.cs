@@ -132,7 +132,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid TitleID)
         {
-            DataPortal.Delete(TitleID);
+            DataPortal.Delete<HrTitle>(TitleID);
         }
 
 		#endregion

@@ -130,7 +130,7 @@ namespace BRARORIA.EHR.Library
 	
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkCalendar>(ID);
 		}
 		#endregion
 		

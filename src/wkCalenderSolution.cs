@@ -152,7 +152,7 @@ namespace BRARORIA.EHR.Library {
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkCalenderSolution>(ID);
         }
 
         /// <summary>

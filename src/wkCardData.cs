@@ -197,7 +197,7 @@ namespace BRARORIA.EHR.Library
 		{
             // Deletion is by key through the data portal, so the object does not need to be loaded
             // first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkCardData>(ID);
 		}
 		/// <summary>
 		/// Creates a new object.

@@ -551,7 +551,7 @@ namespace BRARORIA.EHR.Library
         {
             // Passes the bare Guid as the criteria, so the data portal looks for a
             // DataPortal_Delete that accepts a Guid.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkConfirmWorkResult>(ID);
         }
         #endregion
 

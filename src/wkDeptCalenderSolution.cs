@@ -113,7 +113,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkDeptCalenderSolution>(ID);
 		}
 
 		#endregion

@@ -89,7 +89,7 @@ namespace BRARORIA.EHR.Library
 	
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkDeptWorkTime>(ID);
 		}
 		#endregion
 		

@@ -158,7 +158,7 @@ namespace BRARORIA.EHR.Library
         {
             // Deletion goes through the data portal with only the key, so no instance is loaded
             // first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkEmployeeWorkBill>(ID);
         }
         #endregion
         

@@ -154,7 +154,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkEmployeeYearVacation>(ID);
 		}
 
 		#endregion

@@ -149,7 +149,7 @@ namespace BRARORIA.EHR.Library
 
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkHandwork>(ID);
 		}
 
 		#endregion

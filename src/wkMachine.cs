@@ -17,7 +17,7 @@ namespace BRARORIA.EHR.Library
     /// 考勤机表
     /// </summary>
     [Serializable]
-    [TableAttribute("wkMachine", "ID")]
+    [BRARORIA.DBModule.TableAttribute("wkMachine", "ID")]
     [lite.TableAttribute(Name = "wkMachine")]
     public class wkMachine : BaseEntity
     {
@@ -128,7 +128,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkMachine>(ID);
         }
         [Transactional(TransactionalTypes.TransactionScope)]
         protected override void DataPortal_DeleteSelf()

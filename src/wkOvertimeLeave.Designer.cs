@@ -200,7 +200,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ID">要删除对象的id。</param>
 		public static void Delete(Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkOvertimeLeave>(ID);
 		}
 
         #endregion

@@ -99,7 +99,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkPositionWorkTime>(ID);
         }
 
         #endregion

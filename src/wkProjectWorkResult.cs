@@ -404,7 +404,7 @@ namespace BRARORIA.EHR.Library
 	    /// </summary>
 	    public static void Delete(Guid ID)
 	    {			
-	        DataPortal.Delete(ID);
+	        DataPortal.Delete<wkProjectWorkResult>(ID);
 	    }
 
 	    #endregion

@@ -16,7 +16,7 @@ namespace BRARORIA.EHR.Library
     /// 加班调休余额（业务含义）
     /// </summary>
     [Serializable]
-    [TableAttribute("wkRemOvertimeLeave", "ID")]
+    [BRARORIA.DBModule.TableAttribute("wkRemOvertimeLeave", "ID")]
     [lite.TableAttribute(Name = "wkRemOvertimeLeave")]
     public class wkRemOvertimeLeave : BaseEntity
     {
@@ -143,7 +143,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // The key is passed as the criteria, so any delete handler has to accept a bare Guid.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkRemOvertimeLeave>(ID);
         }
         [Transactional(TransactionalTypes.TransactionScope)]
         protected override void DataPortal_DeleteSelf()

@@ -293,7 +293,7 @@ namespace BRARORIA.EHR.Library
         /// <param name="ScheduleID">The ScheduleID of the object to delete.</param>
         public static void Delete(Guid ScheduleID)
         {
-            DataPortal.Delete(ScheduleID);
+            DataPortal.Delete<wkSchedule>(ScheduleID);
         }
 
         #endregion

@@ -449,7 +449,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
         {
             // Deletes by key without loading the object first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkVacation>(ID);
         }
 
         /// <summary>

@@ -43,7 +43,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkWorkBill>(ID);
         }
         #endregion
 

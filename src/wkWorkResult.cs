@@ -380,7 +380,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<wkWorkResult>(ID);
         }
 
         public wkWorkResult()

@@ -246,7 +246,7 @@ namespace BRARORIA.EHR.Library
     	
     	public static void Delete(System.Guid ID)
     	{
-    		DataPortal.Delete(ID);
+    		DataPortal.Delete<wkWorkTimeDetail>(ID);
     	}
 
     	#endregion

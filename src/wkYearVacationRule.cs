@@ -150,7 +150,7 @@ namespace BRARORIA.EHR.Library
 		/// </summary>
 		public static void Delete(System.Guid ID)
 		{
-			DataPortal.Delete(ID);
+			DataPortal.Delete<wkYearVacationRule>(ID);
 		}
 		#endregion
 

@@ -163,7 +163,7 @@ namespace BRARORIA.EHR.Library
         /// </summary>
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<xzEmpGJJ>(ID);
         }
 
 

@@ -245,7 +245,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(Guid ID)
         {
             // Deletes by ID without loading the record first.
-            DataPortal.Delete(ID);
+            DataPortal.Delete<xzEmpInsurance>(ID);
         }
 
         #endregion

@@ -327,7 +327,7 @@ namespace BRARORIA.EHR.Library
 			
 			// Only the ID is sent to the data portal, so this path deletes a record without
 			// loading it first.
-			DataPortal.Delete(ID);
+			DataPortal.Delete<xzEmpInsuranceConfig>(ID);
         }
 		
 		#endregion

@@ -168,7 +168,7 @@ namespace BRARORIA.EHR.Library
         }
         public static void Delete(Guid ID)
         {
-            DataPortal.Delete(ID);
+            DataPortal.Delete<xzInsuranceConfig>(ID);
         }
         #endregion
 

@@ -1,0 +1,1523 @@
+-- The database of BRARORIA.EHR.Library on PostgreSQL (standing in for SQL Server): a table for
+-- each entity class that maps a table, one column for each [Column] property, the key column of
+-- its BRARORIA.DBModule Table attribute as primary key. db/setup loads it into an empty database.
+-- Names stay unquoted, so PostgreSQL folds them to lower case.
+
+CREATE TABLE DatCompanyInfo (
+    CompanyID uuid PRIMARY KEY,
+    ParentID uuid NOT NULL,
+    CompanyName varchar(100),
+    HelpCode varchar(40),
+    CType varchar(1),
+    EnName varchar(50),
+    Phone varchar(30),
+    Fax varchar(30),
+    Email varchar(50),
+    URL varchar(50),
+    Address varchar(50),
+    IsParent boolean NOT NULL,
+    Status varchar(10),
+    ArtificialPerson varchar(20),
+    Vocation varchar(20),
+    EconomyType uuid NOT NULL,
+    IsValue boolean NOT NULL,
+    PostCode integer NOT NULL,
+    Description varchar(150),
+    CompanyPath varchar(50),
+    CreateDate timestamp NOT NULL,
+    CreateUser uuid NOT NULL
+);
+
+CREATE TABLE DatDepartment (
+    DeptID uuid PRIMARY KEY,
+    ParentID uuid NOT NULL,
+    DeptName varchar(50),
+    LDeptName varchar(150),
+    TreeDeptName varchar(150),
+    HelpCode varchar(40),
+    Manager uuid NOT NULL,
+    Fees varchar(1),
+    Organize integer NOT NULL,
+    Status varchar(2),
+    MYN varchar(1),
+    Levelno integer NOT NULL,
+    InvFlag varchar(1),
+    JFCode varchar(10),
+    DeptPath varchar(50),
+    Sort integer NOT NULL,
+    EffectDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL,
+    Description varchar(150),
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    HelpTreeCode varchar(100),
+    IsOutDepartment integer NOT NULL,
+    IsVirtualDepartment integer NOT NULL,
+    deptType integer NOT NULL,
+    Email varchar(100),
+    URL varchar(100),
+    Address varchar(100),
+    ArtificialPerson varchar(100),
+    CompanyID uuid NOT NULL,
+    DeptFunction varchar(500),
+    Phone varchar(30),
+    PostCode varchar(30),
+    Fax varchar(30)
+);
+
+CREATE TABLE DatDutyInfo (
+    ID uuid PRIMARY KEY,
+    DutyTypeId uuid NOT NULL,
+    SequenceNo integer NOT NULL,
+    Name varchar(100),
+    Remark varchar(200),
+    PostRank uuid
+);
+
+CREATE TABLE DatEmployee (
+    EmpID uuid PRIMARY KEY,
+    Name varchar(50),
+    EmpCode varchar(30),
+    DeptID uuid NOT NULL,
+    DeptIds text,
+    EmpUserType uuid NOT NULL,
+    EntryDate timestamp NOT NULL,
+    Photo bytea,
+    Mobile varchar(20),
+    Status varchar(1),
+    Sex varchar(10),
+    Marriage varchar(1),
+    BirthDate timestamp NOT NULL,
+    IDCode varchar(20),
+    EducGRD varchar(10),
+    EnName varchar(50),
+    RankID uuid NOT NULL,
+    PostID uuid NOT NULL
+);
+
+CREATE TABLE DatJobFunc (
+    JFCode text PRIMARY KEY,
+    FuncName varchar(30),
+    IsUse boolean NOT NULL
+);
+
+CREATE TABLE DatPositions (
+    PositionID uuid PRIMARY KEY,
+    PositionName varchar(100),
+    CompanyID uuid NOT NULL,
+    JFCode varchar(10),
+    LevelID uuid NOT NULL,
+    PTypeID uuid NOT NULL,
+    ShortName varchar(20),
+    Status varchar(1),
+    DeptID uuid NOT NULL,
+    ParentID uuid NOT NULL,
+    WorkOut integer NOT NULL,
+    EffectiveDate timestamp NOT NULL
+);
+
+CREATE TABLE DatPost (
+    PostID uuid PRIMARY KEY,
+    ParentID uuid NOT NULL,
+    PostName varchar(50),
+    Path varchar(50),
+    DeptID uuid NOT NULL,
+    PositionID uuid NOT NULL,
+    Description varchar(150),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    Status varchar(2),
+    PostLevel integer NOT NULL,
+    PostRank uuid NOT NULL,
+    EffectDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL
+);
+
+CREATE TABLE DatPostDutygrade (
+    ID uuid PRIMARY KEY,
+    PostID uuid NOT NULL,
+    DutyGradeId uuid NOT NULL
+);
+
+CREATE TABLE DatPostNotes (
+    ID uuid PRIMARY KEY,
+    PostID uuid NOT NULL,
+    Notes varchar(500)
+);
+
+CREATE TABLE DatPostSkillRequire (
+    ID uuid PRIMARY KEY,
+    PostID uuid NOT NULL,
+    SkillID uuid NOT NULL,
+    SkillLevelID uuid NOT NULL,
+    Notes varchar(100)
+);
+
+CREATE TABLE datSkill (
+    ID uuid PRIMARY KEY,
+    Caption varchar(100),
+    Notes varchar(150),
+    Require varchar(500),
+    CategoryID uuid NOT NULL,
+    Category varchar(100),
+    Level integer NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    ModifyUser uuid NOT NULL,
+    ModifyTime timestamp NOT NULL
+);
+
+CREATE TABLE datSkillCategory (
+    ID uuid PRIMARY KEY,
+    Category varchar(100),
+    Notes varchar(250),
+    ParentID uuid NOT NULL,
+    Seq varchar(100),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    ModifyUser uuid NOT NULL,
+    ModifyTime timestamp NOT NULL
+);
+
+CREATE TABLE datSkillLevel (
+    ID uuid PRIMARY KEY,
+    SkillID uuid NOT NULL,
+    Level integer NOT NULL,
+    SkillRequire varchar(250),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    RecID integer NOT NULL
+);
+
+CREATE TABLE DatUseFuncType (
+    JFCode text PRIMARY KEY,
+    CompanyID uuid NOT NULL,
+    FuncName varchar(30)
+);
+
+CREATE TABLE DatUser (
+    UserID uuid PRIMARY KEY,
+    EmpID uuid NOT NULL,
+    CustomerID uuid NOT NULL,
+    LoginName varchar(100),
+    UName varchar(30),
+    Email varchar(255),
+    Password varchar(50),
+    CreateDate timestamp NOT NULL,
+    IsOutsite boolean NOT NULL,
+    EffectDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL,
+    IsExpire boolean NOT NULL,
+    IkeySN varchar(50),
+    IsOnKey boolean NOT NULL,
+    AddUser uuid,
+    AddTime timestamp,
+    IsDefaultRoleName text
+);
+
+CREATE TABLE DeptInfo (
+    Id integer PRIMARY KEY,
+    Gsid integer NOT NULL,
+    Bmname varchar(50),
+    Bmcdate text,
+    Bmunitid text,
+    Bmfzr text,
+    Bmtel text,
+    Bmfax text,
+    Bmhelpcode text,
+    Bmlevel text,
+    Upgsid integer NOT NULL,
+    Isvalue integer NOT NULL,
+    Explain text,
+    Userid integer NOT NULL,
+    Addtime text
+);
+
+CREATE TABLE EmpGoods (
+    GoodsID uuid PRIMARY KEY,
+    EmpID uuid NOT NULL,
+    GoodsName text,
+    Total integer NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE EmployeePastTimeDepts (
+    ID uuid PRIMARY KEY,
+    EmpID uuid NOT NULL,
+    DeptID uuid NOT NULL
+);
+
+CREATE TABLE salEmployeeSalaryResult (
+    YearMonth text,
+    EmployeeID uuid NOT NULL,
+    BeginDate timestamp NOT NULL,
+    ID uuid PRIMARY KEY,
+    CalDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL
+);
+
+CREATE TABLE ExaminationItem (
+    ID uuid PRIMARY KEY,
+    ItemName varchar(50),
+    CateoryID uuid NOT NULL,
+    Remark varchar(500),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE ExaminationObject (
+    ID uuid PRIMARY KEY,
+    PostID uuid NOT NULL,
+    EmployeeID uuid NOT NULL,
+    PlanID uuid NOT NULL
+);
+
+CREATE TABLE ExaminationPlan (
+    ID uuid PRIMARY KEY,
+    Sort integer NOT NULL,
+    Caption varchar(100),
+    Notes varchar(500),
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    SolutionID uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE ExaminationResult (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    EffectDate timestamp NOT NULL,
+    PlanID uuid NOT NULL,
+    SolutionID uuid NOT NULL,
+    ItemID uuid NOT NULL,
+    RoleID uuid NOT NULL,
+    Examinationor uuid NOT NULL,
+    Socre numeric NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE ExaminationRole (
+    ID uuid PRIMARY KEY,
+    PostID uuid NOT NULL,
+    EmployeeID uuid NOT NULL,
+    Weight numeric NOT NULL,
+    ObjectID uuid NOT NULL,
+    IsAppraise varchar(50),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE ExaminationSolution (
+    ID uuid PRIMARY KEY,
+    SolutionName varchar(50),
+    Notes varchar(500),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE ExaminationSolutionItem (
+    ID uuid PRIMARY KEY,
+    SolutionID uuid NOT NULL,
+    ItemCateoryID uuid NOT NULL,
+    ItemID uuid NOT NULL,
+    Seq integer NOT NULL,
+    EditDate timestamp NOT NULL,
+    EditWho uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    RecID integer NOT NULL
+);
+
+CREATE TABLE ExaminationStandard (
+    ID uuid PRIMARY KEY,
+    SolutionID uuid NOT NULL,
+    FinishRate numeric NOT NULL,
+    CateoryID varchar(50),
+    Socre numeric NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE hrCandidate (
+    ID uuid PRIMARY KEY,
+    Name varchar(20),
+    IDCardNo varchar(18),
+    Gender varchar(10),
+    BirthDay timestamp NOT NULL,
+    PhoneNO varchar(25),
+    Email varchar(50),
+    Degree varchar(10),
+    JoinDate timestamp NOT NULL,
+    WorkYears varchar(20),
+    RequirementID uuid NOT NULL,
+    Hometown varchar(50),
+    Ethnic varchar(50),
+    NowPosition varchar(50),
+    ResumeHTML text,
+    PrimariesStatus smallint NOT NULL,
+    FilterStatus smallint NOT NULL,
+    HireStatus smallint NOT NULL,
+    ProbationSalary integer NOT NULL,
+    EmployedSalary integer NOT NULL,
+    EmployedDate timestamp NOT NULL,
+    BackgroundInfo varchar(200),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    PostID uuid NOT NULL,
+    ResumeFileName text
+);
+
+CREATE TABLE hrCandidateHire (
+    ID uuid PRIMARY KEY,
+    CandidateID uuid NOT NULL,
+    AuditMan uuid NOT NULL,
+    AuditDate timestamp NOT NULL,
+    DeptID uuid NOT NULL,
+    PostID uuid NOT NULL,
+    JoinDate timestamp NOT NULL,
+    ProbationPeriod uuid NOT NULL,
+    Remark varchar(200),
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL
+);
+
+CREATE TABLE hrCandidateSelection (
+    ID uuid PRIMARY KEY,
+    CandidateID uuid NOT NULL,
+    StepType smallint NOT NULL,
+    StepWay smallint NOT NULL,
+    StepDate timestamp NOT NULL,
+    StepContent varchar(500),
+    StepComment varchar(500),
+    StepResult smallint NOT NULL,
+    StepAuditMen uuid NOT NULL,
+    StepOverFlag smallint NOT NULL,
+    Remark varchar(200),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE hrCoreEmpDataBase (
+    ID uuid PRIMARY KEY,
+    ParentID uuid NOT NULL,
+    ClassName varchar(200),
+    IsPost varchar(50),
+    DutyInfoID uuid NOT NULL,
+    SeqNo varchar(50),
+    Remark varchar(1000),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    ModifyUser uuid NOT NULL,
+    ModifyTime timestamp NOT NULL
+);
+
+CREATE TABLE hrEmployee (
+    ID uuid PRIMARY KEY,
+    CName varchar(20),
+    EName varchar(50),
+    PhotoAddress varchar(255),
+    IDCardNO varchar(18),
+    PassportNO varchar(18),
+    Gender varchar(50),
+    Nationality varchar(12),
+    Hometown varchar(25),
+    BirthDate timestamp NOT NULL,
+    HouseholdRegistration varchar(200),
+    PersonnelArchivesArea varchar(200),
+    Height integer NOT NULL,
+    Weight integer NOT NULL,
+    MaritalStatus varchar(5),
+    BloodType varchar(5),
+    JoinDate timestamp NOT NULL,
+    SocialInsuranceNO varchar(20),
+    HouseCardNO varchar(20),
+    BankCardNO varchar(20),
+    UrgencyContactPhoneNO varchar(16),
+    UrgencyContacRelation varchar(50),
+    PhoneNo varchar(16),
+    Email varchar(50),
+    Residence varchar(200),
+    Habits varchar(200),
+    ResumeSource varchar(20),
+    TopEducationalLevel varchar(20),
+    TopDegree varchar(20),
+    SpecialDesc varchar(500),
+    JoinJobDate timestamp NOT NULL,
+    EmployeeStatus smallint NOT NULL,
+    EmployeeCode varchar(20),
+    Salary integer NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    PostID uuid NOT NULL,
+    DepartmentID uuid NOT NULL,
+    EmployeeType uuid NOT NULL,
+    PositionLevel uuid NOT NULL,
+    ProbationPeriod uuid NOT NULL,
+    DocNo text
+);
+
+CREATE TABLE hrEmployeeAffairs (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    EffectiveDate timestamp NOT NULL,
+    Description varchar(200),
+    Remark varchar(300),
+    AffairsType smallint NOT NULL,
+    ReportDate timestamp NOT NULL,
+    flag smallint NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE hrEmployeeContracts (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    SignatureDate timestamp NOT NULL,
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    Title varchar(128),
+    Content text
+);
+
+CREATE TABLE hrEmployeeEducations (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    EnterDate timestamp NOT NULL,
+    GraduateDate timestamp NOT NULL,
+    SchoolName varchar(50),
+    Major varchar(50),
+    MajorDesc varchar(200),
+    MainCourse varchar(256),
+    Graduated varchar(12),
+    Degree varchar(12)
+);
+
+CREATE TABLE hrEmployeeExperiences (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    CompanyName varchar(50),
+    Department varchar(25),
+    Title varchar(36),
+    Perfermences varchar(256),
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    LeaveReason varchar(100),
+    Boss varchar(20),
+    PhoneNo varchar(20),
+    Salary integer NOT NULL
+);
+
+CREATE TABLE hrEmployeePositions (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    PreDeptID uuid NOT NULL,
+    DeptID uuid NOT NULL,
+    PrePostID uuid NOT NULL,
+    PostID uuid NOT NULL,
+    ReportDate timestamp NOT NULL,
+    ValidDate timestamp NOT NULL,
+    FailDate timestamp NOT NULL,
+    AvilableStatus smallint NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    PostType smallint NOT NULL,
+    prePostRank uuid NOT NULL,
+    PostRank uuid NOT NULL
+);
+
+CREATE TABLE hrEmployeeProjects (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    ProjectName varchar(60),
+    Partners integer NOT NULL,
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    Fee varchar(10),
+    ProjectDesc varchar(300),
+    Responsibility varchar(200),
+    Role varchar(16)
+);
+
+CREATE TABLE hrEmployeeSalary (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    PreBaseSalary numeric NOT NULL,
+    BaseSalary numeric NOT NULL,
+    PreTrafficAllowance numeric NOT NULL,
+    TrafficAllowance numeric NOT NULL,
+    PreDinnerAllowance numeric NOT NULL,
+    DinnerAllowance numeric NOT NULL,
+    PreHouseAllowance numeric NOT NULL,
+    HouseAllowance numeric NOT NULL,
+    AvilableStatus smallint NOT NULL,
+    ValidDate timestamp NOT NULL,
+    ReportDate timestamp NOT NULL,
+    Remark varchar(255),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE hrEmployeeSkills (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    SkillID uuid NOT NULL,
+    SkillLevelID uuid NOT NULL,
+    Level varchar(20),
+    SkillName varchar(100),
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    ISEffective varchar(50)
+);
+
+CREATE TABLE hrEmployeeTrainings (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    TrainingAddress varchar(24),
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    TraniningOrganization varchar(36),
+    TraniningCourse varchar(100),
+    Certificate varchar(24),
+    Summarize varchar(300),
+    Improvements varchar(300),
+    TrainningModus varchar(100),
+    TrainningFee varchar(50),
+    TrainningTeahcher varchar(50)
+);
+
+CREATE TABLE hrInterview (
+    ID uuid PRIMARY KEY,
+    CandidateID uuid NOT NULL,
+    InterviewDate timestamp NOT NULL,
+    OnDuty boolean NOT NULL,
+    HasFamilyMember varchar(20),
+    Appraise varchar(500),
+    InterviewerID uuid NOT NULL,
+    IsPassed smallint NOT NULL,
+    ExpectSalary varchar(50),
+    OfferSalary varchar(50),
+    Remark varchar(255)
+);
+
+CREATE TABLE HrLevel (
+    LevelID uuid PRIMARY KEY,
+    LevelName varchar(50),
+    Seq integer NOT NULL,
+    IsValue boolean NOT NULL,
+    Explain varchar(100),
+    CreateUser uuid NOT NULL,
+    CreateDate timestamp NOT NULL
+);
+
+CREATE TABLE HrPositionsType (
+    PTypeID uuid PRIMARY KEY,
+    PTypeName varchar(50),
+    Seq integer NOT NULL,
+    IsValue integer NOT NULL,
+    Explain varchar(100),
+    CreateUser uuid NOT NULL,
+    CreateDate timestamp NOT NULL
+);
+
+CREATE TABLE hrPostHumanEstablishment (
+    ID uuid PRIMARY KEY,
+    PostID uuid NOT NULL,
+    EmpCount integer NOT NULL,
+    EffectDate timestamp NOT NULL,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL
+);
+
+CREATE TABLE hrPreEnterAudit (
+    ID uuid PRIMARY KEY,
+    ReportDate timestamp NOT NULL,
+    PassRate varchar(10),
+    Title varchar(256),
+    AuditDate timestamp NOT NULL,
+    Auditee uuid NOT NULL,
+    ReportID uuid NOT NULL
+);
+
+CREATE TABLE hrPreEnterAuditDetail (
+    DetailID uuid PRIMARY KEY,
+    AuditID uuid NOT NULL,
+    CandidateID uuid NOT NULL,
+    AuditStatus smallint NOT NULL
+);
+
+CREATE TABLE HrRank (
+    RankID uuid PRIMARY KEY,
+    RankName varchar(40),
+    Seq integer NOT NULL,
+    LevelID uuid NOT NULL,
+    IsValue boolean NOT NULL,
+    Explain varchar(100),
+    CreateUser uuid NOT NULL,
+    CreateDate timestamp NOT NULL
+);
+
+CREATE TABLE hrRecruitmentPlan (
+    ID uuid PRIMARY KEY,
+    PlanName varchar(200),
+    RecruitmentSource varchar(4),
+    BudgetFee numeric NOT NULL,
+    RecruitmentNum integer NOT NULL,
+    RegisterDate timestamp NOT NULL,
+    BeginDate timestamp NOT NULL,
+    EndDate timestamp NOT NULL,
+    Remark varchar(200),
+    Status smallint NOT NULL,
+    AuditRemark varchar(200),
+    ApplyMan uuid NOT NULL,
+    AuditDate timestamp NOT NULL,
+    AuditMan uuid NOT NULL
+);
+
+CREATE TABLE hrRequirement (
+    ID uuid PRIMARY KEY,
+    ApplyEmployeeID uuid NOT NULL,
+    ApplyPostID varchar(50),
+    ApplyNumber integer NOT NULL,
+    PostRequirement varchar(500),
+    EmploymentDate timestamp NOT NULL,
+    ReportDate timestamp NOT NULL,
+    AvailableNumber integer NOT NULL,
+    CandidateNumber integer NOT NULL,
+    Status smallint NOT NULL,
+    Remark varchar(500),
+    AuditDate timestamp NOT NULL,
+    SalaryRange varchar(30),
+    RecruitmentPlanID uuid NOT NULL,
+    AuditRemark varchar(200),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE HrTitle (
+    TitleID uuid PRIMARY KEY,
+    TitleName varchar(40),
+    Seq integer NOT NULL,
+    IsValue boolean NOT NULL,
+    Explain varchar(100),
+    CreateUser uuid NOT NULL,
+    CreateDate timestamp NOT NULL
+);
+
+CREATE TABLE salAfterTaxDebit (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    beiYongJin numeric NOT NULL,
+    caiLing numeric NOT NULL,
+    daiKouSheBao numeric NOT NULL,
+    daiKouGongJiJin numeric NOT NULL,
+    qiTaKouKuan1 numeric NOT NULL,
+    qiTaKouKuan2 numeric NOT NULL,
+    qiTaKouKuan3 numeric NOT NULL,
+    qiTaKouKuanDes1 text,
+    qiTaKouKuanDes2 text,
+    qiTaKouKuanDes3 text,
+    year integer NOT NULL,
+    month integer NOT NULL,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL
+);
+
+CREATE TABLE salBaseSalary (
+    EmployeeID uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    BaseSalary text,
+    BaseSalaryHou text,
+    PositiveBaseSalary text,
+    ID uuid PRIMARY KEY,
+    AddUser uuid NOT NULL,
+    EffectDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL,
+    CommissionCoff numeric NOT NULL
+);
+
+CREATE TABLE salBasicSubsidy (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    houseSubsidy text,
+    communicationSubsidy text,
+    diningSubsidy text,
+    travelSubsidy text,
+    otherSubsidy text,
+    subsidyTotal text,
+    fixedSubsidy text,
+    startDate timestamp NOT NULL,
+    endDate timestamp NOT NULL,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    des text
+);
+
+CREATE TABLE salCommissionItem (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    Year integer NOT NULL,
+    Month integer NOT NULL,
+    ProjectItemDisplayName text,
+    ProjectItemSource text,
+    ProjectItemReson text,
+    ProjectItemValue numeric NOT NULL,
+    ProjectItemDes text,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL
+);
+
+CREATE TABLE salDeptSolution (
+    AddUser uuid NOT NULL,
+    SolutionID uuid NOT NULL,
+    ID uuid PRIMARY KEY,
+    AddTime timestamp NOT NULL,
+    DeptID uuid NOT NULL,
+    Flag integer NOT NULL
+);
+
+CREATE TABLE salLargeClassBonus (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    largeClassBonus text,
+    year integer NOT NULL,
+    month integer NOT NULL,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    des text
+);
+
+CREATE TABLE salOvertimeFee (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    workDayOvertimeFee text,
+    weekDayOvertimeFee text,
+    holidayOvertimeFee text,
+    dutyFee text,
+    meetingsOvertimeFee text,
+    overtimeFeeTotal text,
+    year integer NOT NULL,
+    month integer NOT NULL,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    des text
+);
+
+CREATE TABLE salPerformanceBonus (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    projectBonus text,
+    quarterBonus text,
+    yearendBonus text,
+    otherBonus text,
+    bonusTotal text,
+    year integer NOT NULL,
+    month integer NOT NULL,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    des text
+);
+
+CREATE TABLE salPostSolution (
+    PostionID uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    SolutionID uuid NOT NULL,
+    ID uuid PRIMARY KEY,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE salProvisionData (
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    ProductName text,
+    ProdcutID uuid NOT NULL,
+    EffectYear integer NOT NULL,
+    Category text,
+    Condition text,
+    ConditionExp text,
+    Notes text,
+    ConditionJson text,
+    ID uuid PRIMARY KEY
+);
+
+CREATE TABLE salSalaryFunction (
+    Notes text,
+    Functions text,
+    AddTime timestamp NOT NULL,
+    ID uuid PRIMARY KEY,
+    rsReturn text,
+    AddUser uuid NOT NULL,
+    Name text
+);
+
+CREATE TABLE salSalaryFunctionParameter (
+    AddTime text,
+    SalaryFunctionID uuid NOT NULL,
+    DataValue text,
+    ID uuid PRIMARY KEY,
+    AddUser uuid NOT NULL,
+    Parameter text
+);
+
+CREATE TABLE salSalaryInterception (
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    EmployeeId uuid NOT NULL,
+    Des text,
+    Flag integer NOT NULL,
+    InterceptionSum text,
+    InterceptionId uuid PRIMARY KEY,
+    month integer NOT NULL,
+    year integer NOT NULL
+);
+
+CREATE TABLE salSalaryItem (
+    ItemName text,
+    DataSource text,
+    Flag text,
+    FieldType text,
+    AddTime timestamp NOT NULL,
+    ItemNotes text,
+    Formula text,
+    ID uuid PRIMARY KEY,
+    SalarySolutionID uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    CharValue text,
+    NumValue numeric NOT NULL,
+    DataLength integer NOT NULL,
+    DotLength integer NOT NULL,
+    Sort integer NOT NULL,
+    ValidDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL
+);
+
+CREATE TABLE salSalarylErrorLog (
+    className text,
+    errDate timestamp NOT NULL,
+    errMsg text,
+    ID uuid PRIMARY KEY,
+    methodName text,
+    moduleName text
+);
+
+CREATE TABLE salSalaryReissue (
+    reissueId uuid PRIMARY KEY,
+    EmployeeId uuid NOT NULL,
+    year integer NOT NULL,
+    month integer NOT NULL,
+    reissueYear integer NOT NULL,
+    reissueMonth integer NOT NULL,
+    reissueSum text,
+    Flag integer NOT NULL,
+    Des text,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE salSalaryRelationFields (
+    salRelationTableID uuid NOT NULL,
+    FieldName text,
+    FieldDes text,
+    FiledType text,
+    RecID integer NOT NULL,
+    ID uuid PRIMARY KEY
+);
+
+CREATE TABLE salSalaryRelationTable (
+    Name text,
+    YearMonthField text,
+    TableName text,
+    Notes text,
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    ID uuid PRIMARY KEY
+);
+
+CREATE TABLE salSalarySolution (
+    AddTime timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    Des text,
+    Formula text,
+    ID uuid PRIMARY KEY,
+    ItemId text,
+    Name text,
+    StoreProcedure text,
+    ValidDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL
+);
+
+CREATE TABLE salTaxRate (
+    ID uuid PRIMARY KEY,
+    MinValue numeric NOT NULL,
+    MaxValue numeric NOT NULL,
+    TaxRate numeric NOT NULL,
+    Deduction numeric NOT NULL,
+    AddUser uuid NOT NULL,
+    EffectDate timestamp NOT NULL,
+    ExpireDate timestamp NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE Set_DesktopItem (
+    DesktopItemID uuid PRIMARY KEY,
+    ItemName varchar(100),
+    ClickEvent varchar(50),
+    Parameter varchar(150),
+    Src text,
+    EntityName varchar(50),
+    IsDefalt integer NOT NULL,
+    Height text,
+    RoleId uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE Set_UserDesktopItem (
+    UserDesktopItemID uuid PRIMARY KEY,
+    DesktopItemID uuid NOT NULL,
+    Region text,
+    Sort integer NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE SysFunction (
+    FunctionId uuid PRIMARY KEY,
+    Name varchar(100),
+    ParentID uuid NOT NULL,
+    FunctionPath varchar(50),
+    URL varchar(200),
+    Type integer NOT NULL,
+    Icon varchar(500),
+    ShowOrder integer NOT NULL,
+    Remark varchar(150),
+    IsMenu text
+);
+
+CREATE TABLE SysMessage (
+    MessageID uuid PRIMARY KEY,
+    UseType varchar(50),
+    Code varchar(50),
+    Type varchar(50),
+    MessageContent varchar(100)
+);
+
+CREATE TABLE SysOperation (
+    OperationID uuid PRIMARY KEY,
+    Name varchar(100),
+    Action varchar(50),
+    CustomDefScript varchar(500),
+    IsCommon boolean NOT NULL,
+    FunctionID varchar(100),
+    Remark varchar(150),
+    Caption text,
+    Sort integer NOT NULL
+);
+
+CREATE TABLE SysRole (
+    RoleID uuid PRIMARY KEY,
+    RoleName varchar(50),
+    DeptId uuid NOT NULL,
+    IsExpire boolean NOT NULL,
+    IsPrivate boolean NOT NULL,
+    CreateUserID uuid NOT NULL,
+    Remark varchar(100)
+);
+
+CREATE TABLE SysRoleDataPermission (
+    RoleDataPermissionID uuid PRIMARY KEY,
+    RoleID uuid NOT NULL,
+    FunctionID uuid NOT NULL,
+    Expression varchar(1000),
+    DataRang varchar(1)
+);
+
+CREATE TABLE SysRoleFunction (
+    RoleFunctionID uuid PRIMARY KEY,
+    RoleID uuid NOT NULL,
+    FunctionID uuid NOT NULL,
+    OperateRangeType text,
+    BarItems text,
+    Depts text,
+    Condition text
+);
+
+CREATE TABLE SysRoleOperation (
+    RoleOperationID uuid PRIMARY KEY,
+    RoleID uuid NOT NULL,
+    FunctionID uuid NOT NULL,
+    OperationID uuid NOT NULL
+);
+
+CREATE TABLE SysSequence (
+    SequenceID uuid PRIMARY KEY,
+    SequenceName varchar(50),
+    StartNum bigint NOT NULL,
+    Step integer NOT NULL,
+    MaxNum bigint NOT NULL,
+    CurNum bigint NOT NULL,
+    Postposition varchar(10),
+    Preposition varchar(10),
+    NumLength integer NOT NULL,
+    Description varchar(500)
+);
+
+CREATE TABLE SysUserFunction (
+    UserFunctionID uuid PRIMARY KEY,
+    UserID uuid NOT NULL,
+    FunctionID uuid NOT NULL,
+    OperateRangeType text,
+    BarItems text,
+    Depts text,
+    Condition text
+);
+
+CREATE TABLE SysUserRole (
+    UserRoleID uuid PRIMARY KEY,
+    UserID uuid NOT NULL,
+    RoleID uuid NOT NULL,
+    Remark varchar(150)
+);
+
+CREATE TABLE wkCalendar (
+    ID uuid PRIMARY KEY,
+    Holiday timestamp NOT NULL,
+    SolutionID uuid NOT NULL,
+    DayType varchar(1),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    RecID integer NOT NULL
+);
+
+CREATE TABLE wkCalenderSolution (
+    ID uuid PRIMARY KEY,
+    Name varchar(50),
+    BeginYear integer NOT NULL,
+    EndYear integer NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    isDefault boolean NOT NULL
+);
+
+CREATE TABLE wkCardData (
+    ID uuid PRIMARY KEY,
+    txtEmployeeID varchar(100),
+    EmployeeID uuid NOT NULL,
+    EmployeeCode varchar(10),
+    CardDate timestamp NOT NULL,
+    CardTime varchar(10),
+    MachineNO varchar(100),
+    IsRejigger varchar(1)
+);
+
+CREATE TABLE wkConfirmWorkResult (
+    ID uuid PRIMARY KEY,
+    YearMonth varchar(50),
+    EmployeeID uuid NOT NULL,
+    Dat1 varchar(50),
+    Dat2 varchar(50),
+    Dat3 varchar(50),
+    Dat4 varchar(50),
+    Dat5 varchar(50),
+    Dat6 varchar(50),
+    Dat7 varchar(50),
+    Dat8 varchar(50),
+    Dat9 varchar(50),
+    Dat10 varchar(50),
+    Dat11 varchar(50),
+    Dat12 varchar(50),
+    Dat13 varchar(50),
+    Dat14 varchar(50),
+    Dat15 varchar(50),
+    Dat16 varchar(50),
+    Dat17 varchar(50),
+    Dat18 varchar(50),
+    Dat19 varchar(50),
+    Dat20 varchar(50),
+    Dat21 varchar(50),
+    Dat22 varchar(50),
+    Dat23 varchar(50),
+    Dat24 varchar(50),
+    Dat25 varchar(50),
+    Dat26 varchar(50),
+    Dat27 varchar(50),
+    Dat28 varchar(50),
+    Dat29 varchar(50),
+    Dat30 varchar(50),
+    Dat31 varchar(50),
+    PlanWkTime numeric NOT NULL,
+    ActualWkTime numeric NOT NULL,
+    PlanWkTimeHour numeric NOT NULL,
+    ActualWkTimeHour numeric NOT NULL,
+    Remark varchar(1000)
+);
+
+CREATE TABLE wkDeptCalenderSolution (
+    ID uuid PRIMARY KEY,
+    DeptID uuid NOT NULL,
+    CalenderSolutionID uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE wkDeptWorkTime (
+    ID uuid PRIMARY KEY,
+    DeptID uuid NOT NULL,
+    WorkTimeID uuid NOT NULL
+);
+
+CREATE TABLE wkEmployeeWorkBill (
+    ID uuid PRIMARY KEY,
+    WorkBillID uuid NOT NULL,
+    EmployeeID uuid NOT NULL,
+    txtEmployeeID varchar(200),
+    EmployeeCode varchar(200),
+    DeptName varchar(200),
+    PostName varchar(200),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE wkEmployeeYearVacation (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    YearName integer NOT NULL,
+    FrmDate timestamp NOT NULL,
+    ToDate timestamp NOT NULL,
+    TotalVacationLength numeric NOT NULL,
+    RemanentVacationLength numeric NOT NULL,
+    PastVacationLength numeric NOT NULL,
+    IsClear text,
+    PassYearVacation numeric NOT NULL,
+    OprYearVacation numeric NOT NULL
+);
+
+CREATE TABLE wkHandwork (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    Deadline timestamp NOT NULL,
+    TotalOverTime numeric NOT NULL,
+    WorkDayOverTime numeric NOT NULL,
+    WeekendOverTime numeric NOT NULL,
+    HolidayOverTime numeric NOT NULL,
+    TiaoxiuTime numeric NOT NULL,
+    RemTiaoxiuTime numeric NOT NULL
+);
+
+CREATE TABLE wkMachine (
+    ID uuid PRIMARY KEY,
+    MachineName varchar(50),
+    Note varchar(50),
+    MachineNo varchar(100),
+    MachineAdddress varchar(500)
+);
+
+CREATE TABLE wkNoCardDataConfig (
+    ID uuid PRIMARY KEY,
+    ConfigType varchar(100),
+    DeptID uuid NOT NULL,
+    PositionID uuid NOT NULL,
+    EmployeeID uuid NOT NULL,
+    FrmDate varchar(10),
+    EndDate varchar(10)
+);
+
+CREATE TABLE wkNoWorkResultConfig (
+    ID uuid PRIMARY KEY,
+    ConfigType varchar(100),
+    DeptID uuid NOT NULL,
+    PositionID uuid NOT NULL,
+    EmployeeID uuid NOT NULL
+);
+
+CREATE TABLE wkOvertimeLeave (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    WorkBillID uuid NOT NULL,
+    WorkFlowInsId uuid NOT NULL,
+    WorkFlowNo varchar(100),
+    FlowType varchar(100),
+    FlowEndTime timestamp NOT NULL,
+    BeginTime timestamp NOT NULL,
+    Endime timestamp NOT NULL,
+    WorkDayOverTime numeric NOT NULL,
+    WeekendOverTime numeric NOT NULL,
+    HolidayOverTime numeric NOT NULL,
+    TotalOverTime numeric NOT NULL,
+    JiabanShiYou varchar(1000),
+    TiaoxiuTime numeric NOT NULL,
+    RemTime numeric NOT NULL
+);
+
+CREATE TABLE wkPositionWorkTime (
+    ID uuid PRIMARY KEY,
+    PostitionID uuid NOT NULL,
+    WorkTimeID uuid NOT NULL
+);
+
+CREATE TABLE wkProjectWorkResult (
+    ID uuid PRIMARY KEY,
+    YearMonth varchar(50),
+    EmployeeID uuid NOT NULL,
+    Dat1 varchar(50),
+    Dat2 varchar(50),
+    Dat3 varchar(50),
+    Dat4 varchar(50),
+    Dat5 varchar(50),
+    Dat6 varchar(50),
+    Dat7 varchar(50),
+    Dat8 varchar(50),
+    Dat9 varchar(50),
+    Dat10 varchar(50),
+    Dat11 varchar(50),
+    Dat12 varchar(50),
+    Dat13 varchar(50),
+    Dat14 varchar(50),
+    Dat15 varchar(50),
+    Dat16 varchar(50),
+    Dat17 varchar(50),
+    Dat18 varchar(50),
+    Dat19 varchar(50),
+    Dat20 varchar(50),
+    Dat21 varchar(50),
+    Dat22 varchar(50),
+    Dat23 varchar(50),
+    Dat24 varchar(50),
+    Dat25 varchar(50),
+    Dat26 varchar(50),
+    Dat27 varchar(50),
+    Dat28 varchar(50),
+    Dat29 varchar(50),
+    Dat30 varchar(50),
+    Dat31 varchar(50)
+);
+
+CREATE TABLE wkRemOvertimeLeave (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    Deadline timestamp NOT NULL,
+    TotalOverTime numeric NOT NULL,
+    WorkDayOverTime numeric NOT NULL,
+    WeekendOverTime numeric NOT NULL,
+    HolidayOverTime numeric NOT NULL,
+    TiaoxiuTime numeric NOT NULL,
+    RemTiaoxiuTime numeric NOT NULL
+);
+
+CREATE TABLE wkSchedule (
+    ScheduleID uuid PRIMARY KEY,
+    ScheduleSubject varchar(100),
+    ScheduleLocation varchar(200),
+    ScheduleDescription varchar(255),
+    ScheduleType integer NOT NULL,
+    StartTime timestamp NOT NULL,
+    EndTime timestamp NOT NULL,
+    IsAllDayEvent boolean NOT NULL,
+    ScheduleColor varchar(20),
+    Attendees varchar(255),
+    AttendeeNames varchar(255),
+    OtherAttendee varchar(255),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    DeptIdOrEmpId uuid NOT NULL
+);
+
+CREATE TABLE wkScheduling (
+    ID uuid PRIMARY KEY,
+    WorkDate timestamp NOT NULL,
+    EmployeeID uuid NOT NULL,
+    WorkTimeID uuid NOT NULL,
+    EditDate timestamp NOT NULL,
+    EditWho uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE wkVacation (
+    ID uuid PRIMARY KEY,
+    Name varchar(50),
+    Code varchar(50),
+    DeductingMoneyRate integer NOT NULL,
+    MaxValue integer NOT NULL,
+    MinValue integer NOT NULL,
+    LeaveCount integer NOT NULL,
+    LeaveSex varchar(10),
+    LeaveMaxAge integer NOT NULL,
+    LeaveMinAge integer NOT NULL,
+    Probationership varchar(1),
+    IsIncludeCalendar varchar(1),
+    EditDate timestamp NOT NULL,
+    EditWho varchar(100),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE wkWorkBill (
+    ID uuid PRIMARY KEY,
+    BillTypeID uuid NOT NULL,
+    VacationID uuid NOT NULL,
+    BillCode varchar(100),
+    BeginWorkDate timestamp NOT NULL,
+    BeginTime varchar(5),
+    EndWorkDate timestamp NOT NULL,
+    EndTime varchar(5),
+    TimeLength numeric NOT NULL,
+    EditDate timestamp NOT NULL,
+    EditWho uuid NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    Remark varchar(2000),
+    FlowEndTime timestamp NOT NULL
+);
+
+CREATE TABLE wkWorkResult (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    WorkDate timestamp NOT NULL,
+    BeginCardDateTime timestamp NOT NULL,
+    EndCardDateTime timestamp NOT NULL,
+    WorkTimeID uuid NOT NULL,
+    WkStatus varchar(100),
+    LateTime integer NOT NULL,
+    AdvancedTime integer NOT NULL,
+    LeaveTime numeric NOT NULL,
+    TripTime numeric NOT NULL,
+    WorkDayOverTime numeric NOT NULL,
+    WeekendOverTime numeric NOT NULL,
+    HolidayOverTime numeric NOT NULL,
+    AbsenceTime numeric NOT NULL,
+    TiaoxiuTime numeric NOT NULL,
+    BinJiaTime numeric NOT NULL,
+    ShiJiaTime numeric NOT NULL,
+    NianJiaTime numeric NOT NULL,
+    HunJiaTime numeric NOT NULL,
+    SangJiaTime numeric NOT NULL,
+    ChanJiaTime numeric NOT NULL,
+    ChanJianJiaTime numeric NOT NULL,
+    PeiChanJiaTime numeric NOT NULL,
+    GongshanJiaTime numeric NOT NULL,
+    FaDingJiaTime numeric NOT NULL,
+    OutwardTime numeric NOT NULL,
+    StatDate timestamp NOT NULL,
+    IsValidate varchar(50),
+    ValidateDate text,
+    IsEdite varchar(10),
+    EditDate timestamp NOT NULL,
+    EditWho uuid NOT NULL,
+    IsImport text,
+    ImportDate text
+);
+
+CREATE TABLE wkWorkTime (
+    ID uuid PRIMARY KEY,
+    Name varchar(50),
+    BeginTime varchar(10),
+    EndTime varchar(10),
+    WorkDateType varchar(1),
+    TimeLength numeric NOT NULL,
+    EditWho uuid NOT NULL,
+    EditDate timestamp NOT NULL,
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL,
+    IsWeekend varchar(50)
+);
+
+CREATE TABLE wkWorkTimeDetail (
+    ID uuid PRIMARY KEY,
+    WorkTimeID uuid NOT NULL,
+    BeginTime varchar(5),
+    EndTime varchar(5),
+    TimeType varchar(1),
+    TimeLength numeric NOT NULL,
+    Sort integer NOT NULL,
+    IsNeedPressCard varchar(1),
+    EditDate timestamp NOT NULL,
+    EditWho varchar(100),
+    AddUser uuid NOT NULL,
+    AddTime timestamp NOT NULL
+);
+
+CREATE TABLE wkYearVacationRule (
+    ID uuid PRIMARY KEY,
+    PositionLevel uuid NOT NULL,
+    YearLength integer NOT NULL,
+    CumulateLength integer NOT NULL,
+    IsCumulate varchar(1),
+    MaxValue integer NOT NULL,
+    MinValue integer NOT NULL
+);
+
+CREATE TABLE xzEmpGJJ (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    YearMonth varchar(50),
+    Laborage numeric NOT NULL,
+    EmpReate numeric NOT NULL,
+    CoReate numeric NOT NULL,
+    PayMoney numeric NOT NULL
+);
+
+CREATE TABLE xzEmpInsurance (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    YearMonth varchar(100),
+    AccountReceivable numeric NOT NULL,
+    EmpAccountReceivable numeric NOT NULL,
+    CoAccountReceivable numeric NOT NULL,
+    Laborage numeric NOT NULL,
+    EndowmentLaborage numeric NOT NULL,
+    EmpEndowment numeric NOT NULL,
+    CoEndowment numeric NOT NULL,
+    EmpHousing numeric NOT NULL,
+    CoHousing numeric NOT NULL,
+    CompoLaborage numeric NOT NULL,
+    EmpCompo numeric NOT NULL,
+    CoCompo numeric NOT NULL,
+    UnemploymentLaborage numeric NOT NULL,
+    EmpUnemployment numeric NOT NULL,
+    CoUnemployment numeric NOT NULL,
+    Unemployment varchar(100),
+    ProcreateLaborage numeric NOT NULL,
+    EmpProcreate numeric NOT NULL,
+    CoProcreate numeric NOT NULL,
+    HospitalizationLaborage numeric NOT NULL,
+    EmpHospitalization numeric NOT NULL,
+    CoHospitalization numeric NOT NULL,
+    AccidentalLaborage numeric NOT NULL,
+    EmpAccidental numeric NOT NULL,
+    CoAccidental numeric NOT NULL
+);
+
+CREATE TABLE xzEmpInsuranceConfig (
+    ID uuid PRIMARY KEY,
+    EmployeeID uuid NOT NULL,
+    InsuranceType varchar(100),
+    EffectDate timestamp NOT NULL,
+    AbateDate timestamp NOT NULL,
+    WageRate numeric NOT NULL,
+    FixedInsurance numeric NOT NULL,
+    RegisteredType varchar(100),
+    Proposer varchar(50),
+    Filiale varchar(50),
+    DeptID varchar(50),
+    DeptName varchar(50),
+    PostID varchar(50),
+    PostName varchar(50),
+    CreatedTime varchar(50),
+    WorkFlowId varchar(50),
+    WorkFlowInsId varchar(50),
+    WorkTaskId varchar(50),
+    WorkTaskInsId varchar(50)
+);
+
+CREATE TABLE xzInsuranceConfig (
+    ID uuid PRIMARY KEY,
+    InsuranceType varchar(100),
+    EffectDate timestamp NOT NULL,
+    AbateDate timestamp NOT NULL,
+    WageRate numeric NOT NULL,
+    CoWageRate numeric NOT NULL,
+    FixedInsurance numeric NOT NULL,
+    RegisteredType varchar(100)
+);
