@@ -1521,3 +1521,22 @@ CREATE TABLE xzInsuranceConfig (
     FixedInsurance numeric NOT NULL,
     RegisteredType varchar(100)
 );
+
+-- Tables that no class maps but the views imply: the phrase dictionary behind PhraseID /
+-- PhraseText / PhraseValue / ClassID / IsPause / IsLock / Seq / IsDefault, and the classes that
+-- group its phrases (duty types, duty grades, ...), which the phrase views filter by name.
+CREATE TABLE DatPhraseClass (
+    ClassID uuid PRIMARY KEY,
+    ClassName varchar(50) NOT NULL UNIQUE
+);
+
+CREATE TABLE DatPhrase (
+    PhraseID uuid PRIMARY KEY,
+    PhraseText varchar(100),
+    PhraseValue varchar(50),
+    ClassID uuid NOT NULL,
+    IsPause boolean NOT NULL,
+    IsLock boolean NOT NULL,
+    Seq integer NOT NULL,
+    IsDefault boolean NOT NULL
+);
