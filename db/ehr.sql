@@ -1540,3 +1540,20 @@ CREATE TABLE DatPhrase (
     Seq integer NOT NULL,
     IsDefault boolean NOT NULL
 );
+
+-- The default values of a user's workflow forms: one row for the user's employee, with the
+-- employee's department, post, the department's company (the filiale) and position level.
+CREATE FUNCTION sp_workflowAndformdefaultbyUser(user_id uuid)
+RETURNS TABLE (UserID uuid, Proposer varchar, DeptID uuid, DeptName varchar, PostID uuid, PostName varchar,
+               FilialeID uuid, Filiale varchar, EmployeeID uuid, PhraseText varchar, PhraseID uuid, JoinDate timestamp)
+LANGUAGE sql STABLE AS $$
+    SELECT u.UserID, e.CName, e.DepartmentID, d.DeptName, e.PostID, p.PostName,
+           d.CompanyID, c.CompanyName, e.ID, ph.PhraseText, ph.PhraseID, e.JoinDate
+    FROM DatUser u
+    JOIN hrEmployee e ON e.ID = u.EmpID
+    LEFT JOIN DatDepartment d ON d.DeptID = e.DepartmentID
+    LEFT JOIN DatPost p ON p.PostID = e.PostID
+    LEFT JOIN DatCompanyInfo c ON c.CompanyID = d.CompanyID
+    LEFT JOIN DatPhrase ph ON ph.PhraseID = e.PositionLevel
+    WHERE u.UserID = user_id
+$$;

@@ -26,3 +26,22 @@ static class Make
         return u;
     }
 }
+
+static class Web
+{
+    /// <summary>Sets up, as the web host does, a request whose session holds the signed-in user.</summary>
+    public static void SignIn(BRARORIA.EHR.Library.DatUser user)
+    {
+        System.AppDomain.CurrentDomain.SetData(".appPath", System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/");
+        System.AppDomain.CurrentDomain.SetData(".appVPath", "/");
+        System.AppDomain.CurrentDomain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
+        var context = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/", ""),
+            new System.Web.HttpResponse(new System.IO.StringWriter()));
+        var session = new System.Web.SessionState.HttpSessionStateContainer("s", new System.Web.SessionState.SessionStateItemCollection(),
+            new System.Web.HttpStaticObjectsCollection(), 20, true, System.Web.HttpCookieMode.UseCookies,
+            System.Web.SessionState.SessionStateMode.InProc, false);
+        System.Web.SessionState.SessionStateUtility.AddHttpSessionStateToContext(context, session);
+        context.Session["User"] = user;
+        System.Web.HttpContext.Current = context;
+    }
+}
