@@ -444,7 +444,7 @@ namespace BRARORIA.EHR.Library
 
         public static void Delete(System.Guid FunctionId)
         {
-            DataPortal.Delete<V_FunctionRight>(FunctionId);
+            DataPortal.Delete<SysFunction>(FunctionId);
         }
 
         #endregion
