@@ -128,6 +128,24 @@ public class UserOrgViewsTests
         return Saved(e);
     }
 
+    /// <summary>A node of the core employee data, saved by a signed-in user as the web application does.</summary>
+    private static hrCoreEmpDataBase CoreNode(Guid parentID, Guid dutyInfoID)
+    {
+        var node = Fill.Strings(hrCoreEmpDataBase.New());
+        node.ClassName = Unique("N");
+        node.ParentID = parentID;
+        node.DutyInfoID = dutyInfoID;
+        Web.SignIn(Make.User());
+        try
+        {
+            return Saved(node);
+        }
+        finally
+        {
+            System.Web.HttpContext.Current = null;
+        }
+    }
+
     private static datSkill Skill(Guid categoryID)
     {
         var s = Fill.Strings(datSkill.New());
@@ -183,8 +201,9 @@ public class UserOrgViewsTests
 
         var v = V_DatUser.Get(user.UserID);
         Assert.Equal(new[] { dept.DeptName, parent.DeptName, post.PostName, emp.EmpCode, "F" }, new[] { v.DeptName, v.ParentName, v.PostName, v.EmpCode, v.Sex });
-        var u = Row<V_User>("V_User", "UserID", user.UserID);
-        Assert.Equal(new[] { dept.LDeptName, dept.DeptPath, user.LoginName }, new[] { u.LDeptName, u.DeptPath, V_User.Get(user.UserID).LoginName });
+        var staff = Make.User(Employee(OnTheJob, dept.DeptID).ID);
+        var u = Row<V_User>("V_User", "UserID", staff.UserID);
+        Assert.Equal(new[] { dept.LDeptName, dept.DeptPath, staff.LoginName }, new[] { u.LDeptName, u.DeptPath, V_User.Get(staff.UserID).LoginName });
 
         var log = new DataLogRow { DataLogID = Guid.NewGuid(), UserID = user.UserID, Action = "Save", Data = "1", EntityName = "DatPost", LogTime = DateTime.Now };
         using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
@@ -260,8 +279,10 @@ public class UserOrgViewsTests
         var o = V_DatPositions.Get(position.PositionID);
         Assert.Equal(new[] { dept.DeptName, manager.Name, type.PTypeName, parentPosition.PositionName }, new[] { o.DeptName, o.Name, o.PhraseText, o.ParentPositionName });
 
-        // TODO: V_hrCoreEmpDataBase (parent and grandparent names, duty name and type) needs a saved hrCoreEmpDataBase,
-        // whose Save reads the signed-in user from HttpContext.Current.Session["User"]; add it once the shared helper lands.
+        var root = CoreNode(Guid.Empty, Guid.Empty);
+        var middle = CoreNode(root.ID, Guid.Empty);
+        var c = V_hrCoreEmpDataBase.Get(CoreNode(middle.ID, duty.ID).ID);
+        Assert.Equal(new[] { middle.ClassName, root.ClassName, duty.Name, "Management" }, new[] { c.ParentName, c.ParentParentName, c.DutyInfoName, c.DutyTypeName });
     }
 
     [Fact]
@@ -467,8 +488,7 @@ public class UserOrgViewsTests
             { typeof(V_datSkillLevel), () => Skill(Guid.Empty).ID },
             { typeof(V_hrCandidateFilterSelection), () => plan(2) },
             { typeof(V_hrCandidatePrimariesSelection), () => plan(1) },
-            // TODO: V_hrCoreEmpDataBase: hrCoreEmpDataBase.Save reads the signed-in user from
-            // HttpContext.Current.Session["User"]; add its row once the shared helper for that lands.
+            { typeof(V_hrCoreEmpDataBase), () => CoreNode(Guid.Empty, Guid.Empty).ID },
             { typeof(V_hrEmployee), () => Employee(OnTheJob).ID },
             { typeof(V_hrEmployeeBuZaiZhi), () => Employee(OffTheJob).ID },
             { typeof(V_hrEmployeeDeparture), () => Employee(Left).ID },
@@ -480,7 +500,7 @@ public class UserOrgViewsTests
             { typeof(V_hrEmployeeSkills), () => Saved(Fill.Strings(hrEmployeeSkills.New())).ID },
             { typeof(V_hrRequirement), () => Saved(Fill.Strings(hrRequirement.New())).ID },
         };
-        Assert.Equal(27, rows.Count);
+        Assert.Equal(28, rows.Count);
 
         foreach (var row in rows)
             Assert.IsType(row.Key, Call(row.Key, "Get", row.Value()));
