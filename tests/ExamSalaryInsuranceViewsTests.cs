@@ -264,7 +264,7 @@ public class ExamSalaryInsuranceViewsTests
         cashier.PostRank = rank.RankID;
         cashier.Save();
         Guid fullTime = Phrase("EmployeeType", "Full time");
-        hrEmployee a = Employee("Ma", cashier), b = Employee("Hu", cashier), gone = Employee("Lin", cashier, 1), fresh = Employee("Xu", cashier);
+        hrEmployee a = Employee("Ma", cashier), b = Employee("Hu", cashier), gone = Employee("Lin", cashier, 2), fresh = Employee("Xu", cashier);
         a.IDCardNO = "110101199001011234";
         a.HouseCardNO = "H-1";
         a.SocialInsuranceNO = "S-1";
@@ -336,7 +336,7 @@ public class ExamSalaryInsuranceViewsTests
         Assert.Equal((TypeCode)3, V_xzInsuranceConfig.Get(config.ID).TypeCode);
 
         var dim = V_xzEmpInsuranceDim.Get(gone.ID);
-        Assert.Equal(new object[] { "Lin", (byte)1, "Full time", "Cashier office", "Cashier" }, new object[] { dim.CName, dim.EmployeeStatus, dim.EmployeeType, dim.DeptName, dim.PostName });
+        Assert.Equal(new object[] { "Lin", (byte)2, "Full time", "Cashier office", "Cashier" }, new object[] { dim.CName, dim.EmployeeStatus, dim.EmployeeType, dim.DeptName, dim.PostName });
         Assert.Throws<ArgumentOutOfRangeException>(() => V_xzEmpInsuranceDim.Get(a.ID));
         var n = V_xzEmpInsuranceNew.Get(fresh.ID);
         Assert.Equal(new object[] { "Xu", 30, 5, "Full time", "4", "Senior", "Master", "2028-06-30" },
@@ -359,7 +359,7 @@ public class ExamSalaryInsuranceViewsTests
         var fund = Fill.Strings(xzEmpGJJ.New());
         fund.YearMonth = month;
         Guid fundID = Saved(fund).ID;
-        var gone = Employee("Gone", null, 1);
+        var gone = Employee("Gone", null, 2);
         var insurance = Fill.Strings(xzEmpInsurance.New());
         insurance.EmployeeID = gone.ID;
         insurance.YearMonth = month;
