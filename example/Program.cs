@@ -42,7 +42,7 @@ static class Program
         if (!Save(user)) return 1;
 
         var saved = V_User.Get(user.UserID);
-        Console.WriteLine("user {0}: {1}, {2}, {3}", saved.UserID, saved.LoginName, saved.UName, saved.LDeptName);
+        Console.WriteLine("user {0}: {1}, {2}, {3}, expired: {4}", saved.UserID, saved.LoginName, saved.UName, saved.Email, saved.IsExpire);
         var values = new DatUser.EmpDefault_Value(user.UserID);
         Console.WriteLine("form defaults: proposer {0}, department {1}, company {2}, joined {3}",
             values.Proposer, values.DeptName, values.Filiale, values.JoinDate);
