@@ -7,6 +7,7 @@ using System.Text;
 using BRARORIA.EHR.Library;
 using lite;
 using Xunit;
+using static TestData;
 
 public class AttendanceViewsTests
 {
@@ -33,29 +34,6 @@ public class AttendanceViewsTests
         public DatPost Post;
         public DatPositions Position;
         public hrEmployee Emp;
-    }
-
-    private class PhraseClassRow
-    {
-        [Column] public Guid ClassID { get; set; }
-        [Column] public string ClassName { get; set; }
-    }
-
-    private class PhraseRow
-    {
-        [Column] public Guid PhraseID { get; set; }
-        [Column] public string PhraseText { get; set; }
-        [Column] public string PhraseValue { get; set; }
-        [Column] public Guid ClassID { get; set; }
-        [Column] public bool IsPause { get; set; }
-        [Column] public bool IsLock { get; set; }
-        [Column] public int Seq { get; set; }
-        [Column] public bool IsDefault { get; set; }
-    }
-
-    private static string Unique(string prefix, int length = 12)
-    {
-        return prefix + Guid.NewGuid().ToString("N").Substring(0, length);
     }
 
     private static Staff Hire()
@@ -92,21 +70,6 @@ public class AttendanceViewsTests
         return e;
     }
 
-    /// <summary>A new phrase of the class named, made if missing.</summary>
-    private static Guid Phrase(string className, string value)
-    {
-        using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
-        {
-            var found = db.Select<PhraseClassRow>(db.Query("DatPhraseClass").Constrain("ClassName").Equal(className));
-            var phraseClass = found.Count > 0 ? found[0] : new PhraseClassRow { ClassID = Guid.NewGuid(), ClassName = className };
-            if (found.Count == 0)
-                db.Insert("DatPhraseClass", phraseClass);
-            var phrase = new PhraseRow { PhraseID = Guid.NewGuid(), PhraseText = value + " bill", PhraseValue = value, ClassID = phraseClass.ClassID };
-            db.Insert("DatPhrase", phrase);
-            return phrase.PhraseID;
-        }
-    }
-
     private static wkVacation Vacation(Staff s, string code)
     {
         var v = Fill.Strings(wkVacation.New());
@@ -122,7 +85,7 @@ public class AttendanceViewsTests
     private static Guid Bill(Staff s, string kind, Guid vacationID)
     {
         var bill = Fill.Strings(wkWorkBill.New());
-        bill.BillTypeID = Phrase("WorkBillType", kind);
+        bill.BillTypeID = Phrase("WorkBillType", kind + " bill", kind);
         bill.VacationID = vacationID;
         bill.BillCode = Unique("b");
         bill.BeginWorkDate = bill.EndWorkDate = Tuesday;

@@ -7,50 +7,10 @@ using System.Text;
 using BRARORIA.DBModule;
 using BRARORIA.EHR.Library;
 using Xunit;
+using static TestData;
 
 public class ExamSalaryInsuranceViewsTests
 {
-    [lite.Table(Name = "DatPhraseClass")]
-    private class PhraseClassRow
-    {
-        [lite.Column] public Guid ClassID { get; set; }
-        [lite.Column] public string ClassName { get; set; }
-    }
-
-    [lite.Table(Name = "DatPhrase")]
-    private class PhraseRow
-    {
-        [lite.Column] public Guid PhraseID { get; set; }
-        [lite.Column] public string PhraseText { get; set; }
-        [lite.Column] public string PhraseValue { get; set; }
-        [lite.Column] public Guid ClassID { get; set; }
-        [lite.Column] public bool IsPause { get; set; }
-        [lite.Column] public bool IsLock { get; set; }
-        [lite.Column] public int Seq { get; set; }
-        [lite.Column] public bool IsDefault { get; set; }
-    }
-
-    /// <summary>Saves a phrase of the class of that name (made if missing) and returns its PhraseID.</summary>
-    private static Guid Phrase(string className, string text, string value = "1")
-    {
-        using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
-        {
-            var found = db.Select<PhraseClassRow>(db.Query().Constrain("ClassName").Equal(className));
-            var phraseClass = found.Count > 0 ? found[0] : new PhraseClassRow { ClassID = Guid.NewGuid(), ClassName = className };
-            if (found.Count == 0)
-                db.Insert("DatPhraseClass", phraseClass);
-            var phrase = new PhraseRow { PhraseID = Guid.NewGuid(), PhraseText = text, PhraseValue = value, ClassID = phraseClass.ClassID, Seq = 1 };
-            db.Insert("DatPhrase", phrase);
-            return phrase.PhraseID;
-        }
-    }
-
-    private static T Saved<T>(T entity) where T : BaseEntity
-    {
-        entity.Save();
-        return entity;
-    }
-
     /// <summary>A saved post named so, in a saved department named "name office".</summary>
     private static DatPost Post(string name)
     {
@@ -86,18 +46,6 @@ public class ExamSalaryInsuranceViewsTests
     {
         using (var md5 = MD5.Create())
             return new Guid(string.Concat(md5.ComputeHash(Encoding.UTF8.GetBytes(deptSolutionID.ToString() + empID)).Select(b => b.ToString("x2"))));
-    }
-
-    private static object Call(Type type, string name, params object[] args)
-    {
-        try
-        {
-            return type.GetMethod(name, BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            throw e.InnerException;
-        }
     }
 
     [Fact]

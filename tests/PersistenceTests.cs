@@ -6,21 +6,10 @@ using BRARORIA.EHR.Library;
 using Csla.Validation;
 using lite;
 using Xunit;
+using static TestData;
 
 public class PersistenceTests
 {
-    private static object Call(Type type, string name, params object[] args)
-    {
-        try
-        {
-            return type.GetMethod(name, BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            throw e.InnerException;
-        }
-    }
-
     private static PropertyInfo Key(Type type)
     {
         var table = (BRARORIA.DBModule.TableAttribute)Attribute.GetCustomAttribute(type, typeof(BRARORIA.DBModule.TableAttribute));

@@ -6,30 +6,13 @@ using BRARORIA.DBModule;
 using BRARORIA.EHR.Library;
 using lite;
 using Xunit;
+using static TestData;
 
 /// <summary>The views of users, organisation, skills, employees and recruitment (db/views-5.sql).</summary>
 public class UserOrgViewsTests
 {
     // Codes that db/views-5.sql gives hrEmployee.EmployeeStatus.
     private const byte OnTheJob = 0, OnProbation = 1, Left = 2, Retired = 3, OffTheJob = 4, OtherState = 5;
-
-    private class PhraseClassRow
-    {
-        [Column] public Guid ClassID { get; set; }
-        [Column] public string ClassName { get; set; }
-    }
-
-    private class PhraseRow
-    {
-        [Column] public Guid PhraseID { get; set; }
-        [Column] public string PhraseText { get; set; }
-        [Column] public string PhraseValue { get; set; }
-        [Column] public Guid ClassID { get; set; }
-        [Column] public bool IsPause { get; set; }
-        [Column] public bool IsLock { get; set; }
-        [Column] public int Seq { get; set; }
-        [Column] public bool IsDefault { get; set; }
-    }
 
     private class DataLogRow
     {
@@ -39,55 +22,6 @@ public class UserOrgViewsTests
         [Column] public string Data { get; set; }
         [Column] public string EntityName { get; set; }
         [Column] public DateTime LogTime { get; set; }
-    }
-
-    private static object Call(Type type, string name, params object[] args)
-    {
-        try
-        {
-            return type.GetMethod(name, BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
-        }
-        catch (TargetInvocationException e)
-        {
-            throw e.InnerException;
-        }
-    }
-
-    /// <summary>Saves the entity and returns it.</summary>
-    private static T Saved<T>(T entity) where T : BaseEntity
-    {
-        entity.Save();
-        return entity;
-    }
-
-    private static string Unique(string prefix)
-    {
-        return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-    }
-
-    /// <summary>A phrase of the class named (the class is added once), with the text and value given.</summary>
-    private static Guid Phrase(string className, string text, string value = "v")
-    {
-        using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
-        {
-            Func<PhraseClassRow> find = () => db.Select<PhraseClassRow>(db.Query("DatPhraseClass").Constrain("ClassName").Equal(className)).FirstOrDefault();
-            var phraseClass = find();
-            if (phraseClass == null)
-            {
-                try
-                {
-                    db.Insert("DatPhraseClass", new PhraseClassRow { ClassID = Guid.NewGuid(), ClassName = className });
-                }
-                catch (Exception)
-                {
-                    // Another test added the class at the same moment.
-                }
-                phraseClass = find();
-            }
-            var phrase = new PhraseRow { PhraseID = Guid.NewGuid(), PhraseText = text, PhraseValue = value, ClassID = phraseClass.ClassID };
-            db.Insert("DatPhrase", phrase);
-            return phrase.PhraseID;
-        }
     }
 
     private static T Row<T>(string view, string keyColumn, object key) where T : new()
