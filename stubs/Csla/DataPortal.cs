@@ -49,13 +49,17 @@ namespace Csla
             object value = single != null ? single.Value : criteria;
             var fetches = typeof(T).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .Where(m => m.Name == "DataPortal_Fetch" && m.GetParameters().Length == 1).ToList();
-            var fetch = fetches.FirstOrDefault(m => m.GetParameters()[0].ParameterType.IsInstanceOfType(criteria))
-                ?? fetches.FirstOrDefault(m => m.GetParameters()[0].ParameterType.IsInstanceOfType(value));
-            if (fetch == null)
-                throw new MissingMethodException(typeof(T).Name, "DataPortal_Fetch(" + value.GetType().Name + ")");
-            Invoke(obj, fetch, fetch.GetParameters()[0].ParameterType.IsInstanceOfType(criteria) ? criteria : value);
-            obj.MarkOld();
-            return obj;
+            foreach (var argument in new[] { criteria, value })
+            {
+                var fetch = fetches.FirstOrDefault(m => m.GetParameters()[0].ParameterType.IsInstanceOfType(argument));
+                if (fetch != null)
+                {
+                    Invoke(obj, fetch, argument);
+                    obj.MarkOld();
+                    return obj;
+                }
+            }
+            throw new MissingMethodException(typeof(T).Name, "DataPortal_Fetch(" + value.GetType().Name + ")");
         }
 
         /// <summary>Deletes the T that the criteria names, through T's DataPortal_Delete.</summary>
