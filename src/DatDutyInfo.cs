@@ -71,22 +71,22 @@ namespace BRARORIA.EHR.Library
         /// 职务级别
         /// </summary>
         [lite.Column]
-        public Guid? PostRank { get=>postRank; set=>postRank=value; }
-        private Guid? postRank;
+        public Guid? PostRank
+        {
+            get { return GetProperty<Guid?>(PostRankProperty); }
+            set { SetProperty<Guid?>(PostRankProperty, value); }
+        }
 
         #endregion
 
         #region 静态属性定义
 
-        /// <summary>
-        /// PostRank has no registered property here, so it is a plain field that GetProperty,
-        /// SetProperty and LoadProperty do not track.
-        /// </summary>
         private static PropertyInfo<Guid> IDProperty = RegisterProperty<Guid>(typeof(DatDutyInfo), new PropertyInfo<Guid>("ID"));
         private static PropertyInfo<Guid> DutyTypeIdProperty = RegisterProperty<Guid>(typeof(DatDutyInfo), new PropertyInfo<Guid>("DutyTypeId"));
         private static PropertyInfo<int> SequenceNoProperty = RegisterProperty<int>(typeof(DatDutyInfo), new PropertyInfo<int>("SequenceNo"));
         private static PropertyInfo<string> NameProperty = RegisterProperty<string>(typeof(DatDutyInfo), new PropertyInfo<string>("Name"));
         private static PropertyInfo<string> RemarkProperty = RegisterProperty<string>(typeof(DatDutyInfo), new PropertyInfo<string>("Remark"));
+        private static PropertyInfo<Guid?> PostRankProperty = RegisterProperty<Guid?>(typeof(DatDutyInfo), new PropertyInfo<Guid?>("PostRank"));
 
         #endregion
 
@@ -171,7 +171,7 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<Guid>(IDProperty, item.ID);
                 LoadProperty<Guid>(DutyTypeIdProperty, item.DutyTypeId);
                 LoadProperty<int>(SequenceNoProperty, item.SequenceNo);
-                // PostRank is not loaded here, so a fetched object keeps its PostRank as null.
+                LoadProperty<Guid?>(PostRankProperty, item.PostRank);
                 LoadProperty<string>(NameProperty, item.Name);
                 LoadProperty<string>(RemarkProperty, item.Remark);
             }

@@ -115,23 +115,18 @@ namespace BRARORIA.EHR.Library
             get { return GetProperty(PostRankProperty); }
             set { SetProperty(PostRankProperty, value); }
         }
-        /// <summary>
-        /// Unlike the other columns, EffectDate and ExpireDate are plain auto-properties with no
-        /// PropertyInfo registration. CSLA does not track their changes or validate them, and Fetch
-        /// does not copy them, so after Get they keep DateTime.MinValue.
-        /// </summary>
         [Column]
         public DateTime EffectDate
         {
-           get;
-           set;
+            get { return GetProperty(EffectDateProperty); }
+            set { SetProperty(EffectDateProperty, value); }
         }
 
         [Column]
         public DateTime ExpireDate
         {
-            get;
-            set;
+            get { return GetProperty(ExpireDateProperty); }
+            set { SetProperty(ExpireDateProperty, value); }
         }
         /// <summary>
         /// PostName, Path, Description and Status are all required, with limits of 50, 50, 150 and
@@ -215,8 +210,7 @@ namespace BRARORIA.EHR.Library
         }
 
         /// <summary>
-        /// Copies the twelve registered columns from the matched row. The two date auto-properties
-        /// are left out of this copy.
+        /// Copies the registered columns from the matched row.
         /// </summary>
         private void DataPortal_Fetch(Guid PostID)
         {
@@ -243,6 +237,8 @@ namespace BRARORIA.EHR.Library
                  LoadProperty(StatusProperty, tmp.Status);
                  LoadProperty(PostLevelProperty, tmp.PostLevel);
                  LoadProperty(PostRankProperty, tmp.PostRank);
+                 LoadProperty(EffectDateProperty, tmp.EffectDate);
+                 LoadProperty(ExpireDateProperty, tmp.ExpireDate);
                 //实体加载加结束
 
 
@@ -263,8 +259,7 @@ namespace BRARORIA.EHR.Library
         #endregion
 
         /// <summary>
-        /// Each managed property needs a registration here. EffectDate and ExpireDate have none,
-        /// which is why they behave as ordinary fields.
+        /// Each managed property needs a registration here.
         /// </summary>
         private static PropertyInfo<Guid> PostIDProperty = RegisterProperty<Guid>(typeof(DatPost), new PropertyInfo<Guid>("PostID"));
         private static PropertyInfo<Guid> ParentIDProperty = RegisterProperty<Guid>(typeof(DatPost), new PropertyInfo<Guid>("ParentID"));
@@ -278,6 +273,8 @@ namespace BRARORIA.EHR.Library
         private static PropertyInfo<String> StatusProperty = RegisterProperty<String>(typeof(DatPost), new PropertyInfo<String>("Status"));
         private static PropertyInfo<Int32> PostLevelProperty = RegisterProperty<Int32>(typeof(DatPost), new PropertyInfo<Int32>("PostLevel"));
         private static PropertyInfo<Guid> PostRankProperty = RegisterProperty<Guid>(typeof(DatPost), new PropertyInfo<Guid>("PostRank"));
+        private static PropertyInfo<DateTime> EffectDateProperty = RegisterProperty<DateTime>(typeof(DatPost), new PropertyInfo<DateTime>("EffectDate"));
+        private static PropertyInfo<DateTime> ExpireDateProperty = RegisterProperty<DateTime>(typeof(DatPost), new PropertyInfo<DateTime>("ExpireDate"));
     }
 
     #endregion

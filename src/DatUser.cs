@@ -34,8 +34,8 @@ namespace BRARORIA.EHR.Library
         private static PropertyInfo<bool> IsExpireProperty = RegisterProperty<bool>(typeof(DatUser), new PropertyInfo<bool>("IsExpire"));
         private static PropertyInfo<string> IkeySNProperty = RegisterProperty<string>(typeof(DatUser), new PropertyInfo<string>("IkeySN"));
         private static PropertyInfo<bool> IsOnKeyProperty = RegisterProperty<bool>(typeof(DatUser), new PropertyInfo<bool>("IsOnKey"));
-        private Guid? AddUser__;
-        private DateTime? AddTime__;
+        private static PropertyInfo<Guid?> AddUserProperty = RegisterProperty<Guid?>(typeof(DatUser), new PropertyInfo<Guid?>("AddUser"));
+        private static PropertyInfo<DateTime?> AddTimeProperty = RegisterProperty<DateTime?>(typeof(DatUser), new PropertyInfo<DateTime?>("AddTime"));
         private static PropertyInfo<string> IsDefaultRoleNameProperty = RegisterProperty<string>(typeof(DatUser), new PropertyInfo<string>("IsDefaultRoleName"));
 
 
@@ -145,14 +145,14 @@ namespace BRARORIA.EHR.Library
         [Column]
         public Guid? AddUser
         {
-            get { return AddUser__; }
-            set { AddUser__ = value; }
+            get { return GetProperty<Guid?>(AddUserProperty); }
+            set { SetProperty<Guid?>(AddUserProperty, value); }
         }
         [Column]
         public DateTime? AddTime
         {
-            get { return AddTime__; }
-            set { AddTime__ = value; }
+            get { return GetProperty<DateTime?>(AddTimeProperty); }
+            set { SetProperty<DateTime?>(AddTimeProperty, value); }
         }
 
         [Column]
@@ -362,6 +362,8 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<bool>(IsExpireProperty, dr.IsExpire);
                 LoadProperty<string>(IkeySNProperty, dr.IkeySN);
                 LoadProperty<bool>(IsOnKeyProperty, dr.IsOnKey);
+                LoadProperty<Guid?>(AddUserProperty, dr.AddUser);
+                LoadProperty<DateTime?>(AddTimeProperty, dr.AddTime);
                 LoadProperty<string>(IsDefaultRoleNameProperty, dr.IsDefaultRoleName);
             }
 

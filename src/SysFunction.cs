@@ -103,16 +103,11 @@ namespace BRARORIA.EHR.Library
             set { SetProperty<string>(RemarkProperty, value); }
         }
 
-        /// <summary>
-        /// IsMenu is mapped as a column but kept in a plain field, so Fetch does not load it and
-        /// CSLA change tracking does not see it.
-        /// </summary>
-        private String IsMenu_;
         [lite.Column]
         public String IsMenu
         {
-            get { return IsMenu_; }
-            set { IsMenu_ = value; }
+            get { return GetProperty<string>(IsMenuProperty); }
+            set { SetProperty<string>(IsMenuProperty, value); }
         }
 
 
@@ -232,8 +227,8 @@ namespace BRARORIA.EHR.Library
                 var data = db.Select<SysFunction>(q)[0];
 
 
-                // Only the registered properties are copied; Level and IsMenu keep their defaults
-                // after a fetch.
+                // Only the registered properties are copied; Level keeps its default after a
+                // fetch.
                 LoadProperty<System.Guid>(FunctionIdProperty, data.FunctionId);
                 LoadProperty<string>(NameProperty, data.Name);
                 LoadProperty<Guid>(ParentIDProperty, data.ParentID);
@@ -243,6 +238,7 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string>(IconProperty, data.Icon);
                 LoadProperty<int>(ShowOrderProperty, data.ShowOrder);
                 LoadProperty<string>(RemarkProperty, data.Remark);
+                LoadProperty<string>(IsMenuProperty, data.IsMenu);
 
             }
         }
@@ -270,6 +266,7 @@ namespace BRARORIA.EHR.Library
         private static PropertyInfo<string> IconProperty = RegisterProperty<string>(typeof(SysFunction), new PropertyInfo<string>("Icon"));
         private static PropertyInfo<int> ShowOrderProperty = RegisterProperty<int>(typeof(SysFunction), new PropertyInfo<int>("ShowOrder"));
         private static PropertyInfo<string> RemarkProperty = RegisterProperty<string>(typeof(SysFunction), new PropertyInfo<string>("Remark"));
+        private static PropertyInfo<string> IsMenuProperty = RegisterProperty<string>(typeof(SysFunction), new PropertyInfo<string>("IsMenu"));
     }
 
 

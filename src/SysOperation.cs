@@ -95,10 +95,8 @@ namespace BRARORIA.EHR.Library
         [ColumnAttribute]
         public string Caption
         {
-            // Caption and Sort are kept in plain fields rather than registered properties, so
-            // setting them does not run rules or mark the object dirty.
-            get { return caption; }
-            set { caption = value; }
+            get { return GetProperty<String>(CaptionProperty); }
+            set { SetProperty<String>(CaptionProperty, value); }
         }
 
 
@@ -108,21 +106,12 @@ namespace BRARORIA.EHR.Library
         [ColumnAttribute]
         public int Sort
         {
-            get { return sort; }
-            set { sort = value; }
+            get { return GetProperty<int>(SortProperty); }
+            set { SetProperty<int>(SortProperty, value); }
         }
         #endregion
 
         #region Business Rules
-        /// <summary>
-        /// 按钮标签
-        /// </summary>
-        private string caption;
-
-        /// <summary>
-        /// 方法排序
-        /// </summary>
-        private int sort;
         /// <summary>
         /// Each text field is both required and length-capped, e.g. a 101-character Name breaks the
         /// 100 limit. IsCommon, Caption and Sort have no rules.
@@ -226,6 +215,8 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<System.Boolean>(IsCommonProperty, data.IsCommon);
                 LoadProperty<System.String>(FunctionIDProperty, data.FunctionID);
                 LoadProperty<System.String>(RemarkProperty, data.Remark);
+                LoadProperty<System.String>(CaptionProperty, data.Caption);
+                LoadProperty<int>(SortProperty, data.Sort);
             }
         }
 
@@ -245,6 +236,8 @@ namespace BRARORIA.EHR.Library
         private static PropertyInfo<System.Boolean> IsCommonProperty = RegisterProperty<System.Boolean>(typeof(SysOperation), new PropertyInfo<System.Boolean>("IsCommon"));
         private static PropertyInfo<System.String> FunctionIDProperty = RegisterProperty<System.String>(typeof(SysOperation), new PropertyInfo<System.String>("FunctionID"));
         private static PropertyInfo<System.String> RemarkProperty = RegisterProperty<System.String>(typeof(SysOperation), new PropertyInfo<System.String>("Remark"));
+        private static PropertyInfo<System.String> CaptionProperty = RegisterProperty<System.String>(typeof(SysOperation), new PropertyInfo<System.String>("Caption"));
+        private static PropertyInfo<int> SortProperty = RegisterProperty<int>(typeof(SysOperation), new PropertyInfo<int>("Sort"));
         /// <summary>
         /// Runs the delete inside a TransactionScope.
         /// </summary>

@@ -62,52 +62,48 @@ namespace BRARORIA.EHR.Library
         }
         #endregion
 
-        /// <summary>
-        /// This and the other string permissions below are plain fields rather than registered
-        /// properties, so setting them does not mark the object dirty or run validation rules.
-        /// </summary>
-        private string _OperateRangeType;
+        private static PropertyInfo<string> OperateRangeTypeProperty = RegisterProperty<string>(typeof(SysRoleFunction), new PropertyInfo<string>("OperateRangeType"));
         /// <summary>
         /// 菜单权限
         /// </summary>
         [lite.Column]
         public string OperateRangeType
         {
-            get { return _OperateRangeType; }
-            set { _OperateRangeType = value; }
+            get { return GetProperty<string>(OperateRangeTypeProperty); }
+            set { SetProperty(OperateRangeTypeProperty, value); }
         }
 
-        private string _BarItems;
+        private static PropertyInfo<string> BarItemsProperty = RegisterProperty<string>(typeof(SysRoleFunction), new PropertyInfo<string>("BarItems"));
         /// <summary>
         /// 操作按钮权限
         /// </summary>
         [lite.Column]
         public string BarItems
         {
-            get { return _BarItems; }
-            set { _BarItems = value; }
+            get { return GetProperty<string>(BarItemsProperty); }
+            set { SetProperty(BarItemsProperty, value); }
         }
 
-        private string _Depts;
+        private static PropertyInfo<string> DeptsProperty = RegisterProperty<string>(typeof(SysRoleFunction), new PropertyInfo<string>("Depts"));
         /// <summary>
         /// 科室权限
         /// </summary>
         [lite.Column]
         public string Depts
         {
-            get { return _Depts; }
-            set { _Depts = value; }
+            get { return GetProperty<string>(DeptsProperty); }
+            set { SetProperty(DeptsProperty, value); }
         }
 
-        private string _Condition;
+        private static PropertyInfo<string> ConditionProperty = RegisterProperty<string>(typeof(SysRoleFunction), new PropertyInfo<string>("Condition"));
         /// <summary>
         /// 条件权限
         /// </summary>
         [lite.Column]
         public string Condition
         {
-            get { return _Condition; }
-            set { _Condition = value; }
+            get { return GetProperty<string>(ConditionProperty); }
+            set { SetProperty(ConditionProperty, value); }
         }
 
         /// <summary>
@@ -188,6 +184,10 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<System.Guid>(RoleFunctionIDProperty, r[0].RoleFunctionID);
                 LoadProperty<System.Guid>(RoleIDProperty, r[0].RoleID);
                 LoadProperty<System.Guid>(FunctionIDProperty, r[0].FunctionID);
+                LoadProperty<string>(OperateRangeTypeProperty, r[0].OperateRangeType);
+                LoadProperty<string>(BarItemsProperty, r[0].BarItems);
+                LoadProperty<string>(DeptsProperty, r[0].Depts);
+                LoadProperty<string>(ConditionProperty, r[0].Condition);
             }
         }
 

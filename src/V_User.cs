@@ -12,8 +12,8 @@ namespace BRARORIA.EHR.Library
 {
    /// <summary>
    /// Read-only view of a user record. CSLA-managed properties are registered as PropertyInfo
-   /// fields, while LDeptName, DeptPath, AddUser and AddTime are plain fields the mapper fills but
-   /// CSLA never tracks, validates or reloads.
+   /// fields, while LDeptName, DeptPath, AddUser and AddTime are plain fields that CSLA never
+   /// tracks or validates.
    /// </summary>
    [Serializable()]
    [BRARORIA.DBModule.Table("V_User", "UserID")]
@@ -24,9 +24,6 @@ namespace BRARORIA.EHR.Library
 
       #region LastDeptName
 
-      /// <summary>
-      /// Plain backing field, so DataPortal_Fetch does not copy it into the loaded object.
-      /// </summary>
       private string _LDeptName;
 
       [lite.Column]
@@ -40,9 +37,6 @@ namespace BRARORIA.EHR.Library
 
       #region DeptPath
 
-      /// <summary>
-      /// Plain backing field, so DataPortal_Fetch does not copy it into the loaded object.
-      /// </summary>
       private string _DeptPath;
 
       [lite.Column]
@@ -249,8 +243,7 @@ namespace BRARORIA.EHR.Library
       #region AddUser
 
       /// <summary>
-      /// Nullable so that a database NULL maps to no value. DataPortal_Fetch never copies it, so a
-      /// fetched object always holds null here.
+      /// Nullable so that a database NULL maps to no value.
       /// </summary>
       private Guid? _AddUser;
 
@@ -266,7 +259,7 @@ namespace BRARORIA.EHR.Library
       #region AddTime
 
       /// <summary>
-      /// Nullable for the same reason as AddUser, and likewise never copied by DataPortal_Fetch.
+      /// Nullable for the same reason as AddUser.
       /// </summary>
       private DateTime? _AddTime;
 
@@ -385,7 +378,7 @@ namespace BRARORIA.EHR.Library
            var obj = db.Select<V_User>(qry)[0];
 
            // LoadProperty bypasses rules and change tracking, so the fetched object is not marked
-           // dirty. Only the registered properties are copied here.
+           // dirty.
            LoadProperty<Guid>(UserIDProperty, obj.UserID);
            LoadProperty<Guid>(EmpIDProperty, obj.EmpID);
            LoadProperty<Guid>(CustomerIDProperty, obj.CustomerID);
@@ -401,6 +394,10 @@ namespace BRARORIA.EHR.Library
            LoadProperty<string>(IkeySNProperty, obj.IkeySN);
            LoadProperty<bool>(IsOnKeyProperty, obj.IsOnKey);
            LoadProperty<string>(IsDefaultRoleNameProperty, obj.IsDefaultRoleName);
+           _LDeptName = obj.LDeptName;
+           _DeptPath = obj.DeptPath;
+           _AddUser = obj.AddUser;
+           _AddTime = obj.AddTime;
          }
       }
 

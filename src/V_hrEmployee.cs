@@ -282,8 +282,7 @@ namespace BRARORIA.EHR.Library
 
         /// <summary>
         /// DocNo and DutyName use plain backing fields instead of registered properties. They get
-        /// no CSLA change tracking or validation, and DataPortal_Fetch does not copy them into this
-        /// instance.
+        /// no CSLA change tracking or validation.
         /// </summary>
         private String __DocNo;
         [lite.ColumnAttribute]
@@ -445,8 +444,8 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<System.String>(PostLevelProperty, v.PostLevel);
                 LoadProperty<System.String>(PostRankProperty, v.PostRank);
                 LoadProperty<System.String>(TopDegreeProperty, v.TopDegree);
-                // DocNo and DutyName are not copied here, so on the fetched object they keep their
-                // defaults.
+                this.__DocNo = v.DocNo;
+                this.__DutyName = v.DutyName;
                 LoadProperty<System.String>(ContractEndDateProperty, v.ContractEndDate);
             }
 

@@ -139,9 +139,8 @@ namespace BRARORIA.EHR.Library
             set { SetProperty(ENameProperty, value); }
         }
         /// <summary>
-        /// ReportDate and EffectDate are plain auto-properties, not registered CSLA fields. They
-        /// are not loaded by DataPortal_Fetch, so after Get they stay null, and setting them
-        /// triggers no rules or change tracking.
+        /// ReportDate and EffectDate are plain auto-properties, not registered CSLA fields, so
+        /// setting them triggers no rules or change tracking.
         /// </summary>
         [Column]
         public DateTime? ReportDate
@@ -235,8 +234,7 @@ namespace BRARORIA.EHR.Library
                 // Only the first row is taken. A missing ID makes the indexer throw instead of
                 // returning null.
                 var data = db.Select<V_hrEmployeeDeparture>(query)[0];
-                // LoadProperty bypasses rules and change tracking. Only registered fields are
-                // copied here, so ReportDate and EffectDate are not set.
+                // LoadProperty bypasses rules and change tracking.
                 LoadProperty(IDProperty, data.ID);
                 LoadProperty(CNameProperty, data.CName);
                 LoadProperty(GenderProperty, data.Gender);
@@ -252,6 +250,8 @@ namespace BRARORIA.EHR.Library
                 LoadProperty(PostIDProperty, data.PostID);
                 LoadProperty(DeptPathProperty, data.DeptPath);
                 LoadProperty(ENameProperty, data.EName);
+                ReportDate = data.ReportDate;
+                EffectDate = data.EffectDate;
             }
         }
         [Transactional(TransactionalTypes.TransactionScope)]

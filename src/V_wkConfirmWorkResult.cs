@@ -510,7 +510,7 @@ namespace BRARORIA.EHR.Library
         }
         /// <summary>
         /// This hour value is a plain backing field, not a registered CSLA property. CSLA does not
-        /// track changes to it, no validation rule covers it, and Fetch does not load it.
+        /// track changes to it and no validation rule covers it.
         /// </summary>
         private decimal planWkTimeHour;
         /// <summary>
@@ -807,8 +807,8 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string>(Dat29Property, p.Dat29);
                 LoadProperty<string>(Dat30Property, p.Dat30);
                 LoadProperty<string>(Dat31Property, p.Dat31);
-                // PlanWkTimeHour and ActualWkTimeHour are not copied here. After Get they keep
-                // their default of zero unless something assigns them later.
+                planWkTimeHour = p.PlanWkTimeHour;
+                actualWkTimeHour = p.ActualWkTimeHour;
                 LoadProperty<decimal>(PlanWkTimeProperty, p.PlanWkTime);
                 LoadProperty<decimal>(ActualWkTimeProperty, p.ActualWkTime);
                 LoadProperty<string>(RemarkProperty, p.Remark);

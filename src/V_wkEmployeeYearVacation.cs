@@ -258,9 +258,7 @@ namespace BRARORIA.EHR.Library
         }
 
         /// <summary>
-        /// Only registered properties are copied from the selected row. Plain fields on the fetched
-        /// instance are dropped, so a value needed after Get must be made a registered property and
-        /// loaded here.
+        /// Copies the registered properties and the plain fields from the selected row.
         /// </summary>
         private void DataPortal_Fetch(Guid ID)
         {
@@ -285,6 +283,14 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string>(DeptNameProperty, vc[0].DeptName);
                 LoadProperty<string>(PostNameProperty, vc[0].PostName);
                 LoadProperty<Guid>(AddUserProperty, vc[0].AddUser);
+                _EmployeeID = vc[0].EmployeeID;
+                _PastVacationLength = vc[0].PastVacationLength;
+                _DeptPath = vc[0].DeptPath;
+                _LDeptName = vc[0].LDeptName;
+                _DeptID = vc[0].DeptID;
+                _IsClear = vc[0].IsClear;
+                _EmployeeStatus = vc[0].EmployeeStatus;
+                _EffectiveDate = vc[0].EffectiveDate;
             }
         }
 

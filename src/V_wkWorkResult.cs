@@ -563,6 +563,9 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string> (IsEditeProperty, tmp.IsEdite);
                 LoadProperty<string> (EditDateProperty, tmp.EditDate);
                 LoadProperty<string> (EditWhoProperty, tmp.EditWho);
+                ValidateDate = tmp.ValidateDate;
+                IsImport = tmp.IsImport;
+                ImportDate = tmp.ImportDate;
             }
         }
 

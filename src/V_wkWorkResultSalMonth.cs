@@ -98,7 +98,7 @@ namespace BRARORIA.EHR.Library
 		#region "业务属性及方法"
         /// <summary>
         /// These two backing fields are plain members, not registered CSLA properties. They get no
-        /// change tracking, no rules, and no LoadProperty, so a fetch leaves both at 0.
+        /// change tracking and no rules.
         /// </summary>
         decimal shiJiaTime = 0;
         decimal binJiaTime = 0;
@@ -293,7 +293,7 @@ namespace BRARORIA.EHR.Library
 		public decimal BinJiaTime
 		{
             // Like ShiJiaTime, this bypasses the property manager. A value set here is not
-            // reflected in IsDirty and is not copied in DataPortal_Fetch.
+            // reflected in IsDirty.
             get => binJiaTime;
 			set => binJiaTime = value;
 		}
@@ -390,8 +390,7 @@ namespace BRARORIA.EHR.Library
 				// Only the first matching row is used. If the key matches nothing, indexing the
 				// first element throws.
 				var result1 = db.Select<V_wkWorkResultSalMonth>(query)[0];
-				// Copies each registered value without raising rules or dirty flags. ShiJiaTime
-				// and BinJiaTime are not among them and stay at 0 after a fetch.
+				// Copies each registered value without raising rules or dirty flags.
 				LoadProperty<System.Guid>(IDProperty, result1.ID);
 				LoadProperty<System.Guid>(EmployeeIDProperty, result1.EmployeeID);
 				LoadProperty<string>(EmpNameProperty, result1.EmpName);
@@ -415,6 +414,8 @@ namespace BRARORIA.EHR.Library
 				LoadProperty<decimal>(PlanWkTimeProperty, result1.PlanWkTime);
 				LoadProperty<decimal>(ActualWkTimeProperty, result1.ActualWkTime);
 				LoadProperty<System.DateTime>(StatDateProperty, result1.StatDate);
+				shiJiaTime = result1.ShiJiaTime;
+				binJiaTime = result1.BinJiaTime;
 			}
 		}
 		/// <summary>

@@ -364,13 +364,23 @@ namespace BRARORIA.EHR.Library {
         /// 获取或设置PostID
         /// </summary>
         [Column]
-        public Guid PostID { get; set; }
+        public Guid PostID
+        {
+            get { return GetProperty<Guid>(PostIDProperty); }
+            set { SetProperty<Guid>(PostIDProperty, value); }
+        }
+        private static PropertyInfo<Guid> PostIDProperty = RegisterProperty<Guid>(typeof(hrCandidate), new PropertyInfo<Guid>("PostID"));
 
         /// <summary>
         /// 获取或设置ResumeFileName
         /// </summary>
         [Column]
-        public string ResumeFileName { get; set; }
+        public string ResumeFileName
+        {
+            get { return GetProperty<string>(ResumeFileNameProperty); }
+            set { SetProperty<string>(ResumeFileNameProperty, value); }
+        }
+        private static PropertyInfo<string> ResumeFileNameProperty = RegisterProperty<string>(typeof(hrCandidate), new PropertyInfo<string>("ResumeFileName"));
         #endregion
 
 
@@ -505,8 +515,6 @@ namespace BRARORIA.EHR.Library {
                 IQuery qy = db.Query();
                 qy.Constrain("ID").Equal(ID);
                 // Takes the first row with this ID, so indexing fails when there is no match.
-                // PostID and ResumeFileName are plain properties that are not copied below, so
-                // they keep their default values after a fetch.
                 hrCandidate data = db.Select<hrCandidate>(qy)[0];
                 // LoadProperty bypasses dirty tracking and rule checks, so the loaded object is
                 // not dirty.
@@ -536,6 +544,8 @@ namespace BRARORIA.EHR.Library {
                 LoadProperty<string>(BackgroundInfoProperty, data.BackgroundInfo);
                 LoadProperty<System.Guid>(AddUserProperty, data.AddUser);
                 LoadProperty<System.DateTime>(AddTimeProperty, data.AddTime);
+                LoadProperty<Guid>(PostIDProperty, data.PostID);
+                LoadProperty<string>(ResumeFileNameProperty, data.ResumeFileName);
 
             }
         }

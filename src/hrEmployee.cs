@@ -554,17 +554,11 @@ namespace BRARORIA.EHR.Library
 			}
 		}
 		/**虚拟属性 */
-        private string dm;
-        /// <summary>
-        /// DocNo lives in a plain field, not a registered property. Setting it neither marks the
-        /// object changed nor runs rules, and the fetch never fills it, so it holds only what the
-        /// caller sets.
-        /// </summary>
         [ColumnAttribute]
         public string DocNo
         {
-            get { return dm; }
-            set { dm = value; }
+            get { return GetProperty(DocNoProperty); }
+            set { SetProperty(DocNoProperty, value); }
         }
 
         #endregion
@@ -769,6 +763,7 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<System.Guid>(EmployeeTypeProperty, info.EmployeeType);
                 LoadProperty<System.Guid>(PositionLevelProperty, info.PositionLevel);
                 LoadProperty<System.Guid>(ProbationPeriodProperty, info.ProbationPeriod);
+                LoadProperty<string>(DocNoProperty, info.DocNo);
             }
         }
 
@@ -838,6 +833,7 @@ namespace BRARORIA.EHR.Library
         private static PropertyInfo<System.Guid> EmployeeTypeProperty = RegisterProperty<System.Guid>(typeof(hrEmployee), new PropertyInfo<System.Guid>("EmployeeType"));
         private static PropertyInfo<System.Guid> PositionLevelProperty = RegisterProperty<System.Guid>(typeof(hrEmployee), new PropertyInfo<System.Guid>("PositionLevel"));
         private static PropertyInfo<System.Guid> ProbationPeriodProperty = RegisterProperty<System.Guid>(typeof(hrEmployee), new PropertyInfo<System.Guid>("ProbationPeriod"));
+        private static PropertyInfo<string> DocNoProperty = RegisterProperty<string>(typeof(hrEmployee), new PropertyInfo<string>("DocNo"));
         #endregion
     }
 }

@@ -19,14 +19,6 @@ namespace BRARORIA.EHR.Library
     [BRARORIA.DBModule.TableAttribute("wkConfirmWorkResult", "ID")]
     public class wkConfirmWorkResult : BRARORIA.DBModule.BaseEntity
     {
-        /// <summary>
-        /// Hour totals are kept in plain fields instead of registered properties, so they travel
-        /// with serialization as ordinary fields but are left out of CSLA change tracking and
-        /// validation.
-        /// </summary>
-        private decimal planWkTimeHour;
-        private decimal actualWkTimeHour;
-
         #region Business Properties
         /// <summary>
         /// Gets or sets the ID.
@@ -370,11 +362,8 @@ namespace BRARORIA.EHR.Library
         [lite.ColumnAttribute]
         public decimal PlanWkTimeHour
         {
-            // Backed by a plain field, not a registered property, so setting it does not mark the
-            // object dirty, raise change notification or run rules; a change to this value alone
-            // will not make the object count as changed.
-            get { return planWkTimeHour; }
-            set { planWkTimeHour = value; }
+            get { return GetProperty(PlanWkTimeHourProperty); }
+            set { SetProperty(PlanWkTimeHourProperty, value); }
         }
 
         /// <summary>
@@ -383,10 +372,8 @@ namespace BRARORIA.EHR.Library
         [lite.ColumnAttribute]
         public decimal ActualWkTimeHour
         {
-            // Like PlanWkTimeHour, this is a plain field outside the CSLA property system, so
-            // editing it alone leaves IsDirty unchanged.
-            get { return actualWkTimeHour; }
-            set { actualWkTimeHour = value; }
+            get { return GetProperty(ActualWkTimeHourProperty); }
+            set { SetProperty(ActualWkTimeHourProperty, value); }
         }
 
         /// <summary>
@@ -596,8 +583,6 @@ namespace BRARORIA.EHR.Library
                 var info = db.Select<wkConfirmWorkResult>(q)[0];
                 // Values are copied with LoadProperty rather than the public setters, so no
                 // validation rules run and the object is not marked changed while loading.
-                // PlanWkTimeHour and ActualWkTimeHour are not copied here, so a fetched object
-                // keeps them at zero even when the row holds other values.
                 LoadProperty(IDProperty, info.ID);
                 LoadProperty(YearMonthProperty, info.YearMonth);
                 LoadProperty(EmployeeIDProperty, info.EmployeeID);
@@ -634,6 +619,8 @@ namespace BRARORIA.EHR.Library
                 LoadProperty(Dat31Property, info.Dat31);
                 LoadProperty(PlanWkTimeProperty, info.PlanWkTime);
                 LoadProperty(ActualWkTimeProperty, info.ActualWkTime);
+                LoadProperty(PlanWkTimeHourProperty, info.PlanWkTimeHour);
+                LoadProperty(ActualWkTimeHourProperty, info.ActualWkTimeHour);
                 LoadProperty(RemarkProperty, info.Remark);
             }
         }
@@ -695,6 +682,8 @@ namespace BRARORIA.EHR.Library
         private static PropertyInfo<string> Dat31Property = RegisterProperty<string>(typeof(wkConfirmWorkResult), new PropertyInfo<string>("Dat31"));
         private static PropertyInfo<decimal> PlanWkTimeProperty = RegisterProperty<decimal>(typeof(wkConfirmWorkResult), new PropertyInfo<decimal>("PlanWkTime"));
         private static PropertyInfo<decimal> ActualWkTimeProperty = RegisterProperty<decimal>(typeof(wkConfirmWorkResult), new PropertyInfo<decimal>("ActualWkTime"));
+        private static PropertyInfo<decimal> PlanWkTimeHourProperty = RegisterProperty<decimal>(typeof(wkConfirmWorkResult), new PropertyInfo<decimal>("PlanWkTimeHour"));
+        private static PropertyInfo<decimal> ActualWkTimeHourProperty = RegisterProperty<decimal>(typeof(wkConfirmWorkResult), new PropertyInfo<decimal>("ActualWkTimeHour"));
         private static PropertyInfo<string> RemarkProperty = RegisterProperty<string>(typeof(wkConfirmWorkResult), new PropertyInfo<string>("Remark"));
         #endregion
     }

@@ -94,27 +94,43 @@ namespace BRARORIA.EHR.Library
         /// <summary>
         /// 剩余年假天数
         /// </summary>
+        private static PropertyInfo<decimal> PastVacationLengthProperty = RegisterProperty<decimal>(typeof(wkEmployeeYearVacation), new PropertyInfo<decimal>("PastVacationLength"));
         [ColumnAttribute]
         public decimal PastVacationLength
-        { get; set; }
+        {
+            get { return GetProperty<decimal>(PastVacationLengthProperty); }
+            set { SetProperty<decimal>(PastVacationLengthProperty, value); }
+        }
         /// <summary>
         /// 是否消零
         /// </summary>
+        private static PropertyInfo<string> IsClearProperty = RegisterProperty<string>(typeof(wkEmployeeYearVacation), new PropertyInfo<string>("IsClear"));
         [ColumnAttribute]
         public string IsClear
-        { get; set; }
+        {
+            get { return GetProperty<string>(IsClearProperty); }
+            set { SetProperty<string>(IsClearProperty, value); }
+        }
         /// <summary>
         /// 累计
         /// </summary>
+        private static PropertyInfo<decimal> PassYearVacationProperty = RegisterProperty<decimal>(typeof(wkEmployeeYearVacation), new PropertyInfo<decimal>("PassYearVacation"));
         [ColumnAttribute]
         public decimal PassYearVacation
-        { get; set; }
+        {
+            get { return GetProperty<decimal>(PassYearVacationProperty); }
+            set { SetProperty<decimal>(PassYearVacationProperty, value); }
+        }
         /// <summary>
         /// 操作
         /// </summary>
+        private static PropertyInfo<decimal> OprYearVacationProperty = RegisterProperty<decimal>(typeof(wkEmployeeYearVacation), new PropertyInfo<decimal>("OprYearVacation"));
         [ColumnAttribute]
         public decimal OprYearVacation
-        { get; set; }
+        {
+            get { return GetProperty<decimal>(OprYearVacationProperty); }
+            set { SetProperty<decimal>(OprYearVacationProperty, value); }
+        }
 		#endregion
 				
 		#region 业务规则
@@ -192,9 +208,11 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<System.DateTime>(FrmDateProperty, _wkEmployeeYearVacation.FrmDate);
                 LoadProperty<System.DateTime>(ToDateProperty, _wkEmployeeYearVacation.ToDate);
                 LoadProperty<decimal>(TotalVacationLengthProperty, _wkEmployeeYearVacation.TotalVacationLength);
-                // Only registered properties are loaded here. The four auto-property columns keep
-                // their defaults (0 or null) on the returned object.
                 LoadProperty<decimal>(RemanentVacationLengthProperty, _wkEmployeeYearVacation.RemanentVacationLength);
+                LoadProperty<decimal>(PastVacationLengthProperty, _wkEmployeeYearVacation.PastVacationLength);
+                LoadProperty<string>(IsClearProperty, _wkEmployeeYearVacation.IsClear);
+                LoadProperty<decimal>(PassYearVacationProperty, _wkEmployeeYearVacation.PassYearVacation);
+                LoadProperty<decimal>(OprYearVacationProperty, _wkEmployeeYearVacation.OprYearVacation);
 	       }
         }
 

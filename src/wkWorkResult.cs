@@ -282,17 +282,12 @@ namespace BRARORIA.EHR.Library
 			set { SetProperty<string>(IsValidateProperty, value); }
 		}
 
-		/// <summary>
-		/// ValidateDate, IsImport and ImportDate are plain fields, not registered properties. CSLA
-		/// does not track changes to them, and DataPortal_Fetch never loads them, so they stay null
-		/// on an object returned by Get.
-		/// </summary>
-		private string validateDate;
+		private static PropertyInfo<string> ValidateDateProperty = RegisterProperty<string>(typeof(wkWorkResult), new PropertyInfo<string>("ValidateDate"));
 		[Column()]
 		public string ValidateDate
 		{
-			get { return validateDate; }
-			set { validateDate = value; }
+			get { return GetProperty<string>(ValidateDateProperty); }
+			set { SetProperty<string>(ValidateDateProperty, value); }
         }
 
         private static PropertyInfo<string> IsEditeProperty = RegisterProperty<string>(typeof(wkWorkResult), new PropertyInfo<string>("IsEdite"));
@@ -322,20 +317,20 @@ namespace BRARORIA.EHR.Library
 			set { SetProperty<System.Guid>(EditWhoProperty, value); }
 		}
 
-		private string isImport;
+		private static PropertyInfo<string> IsImportProperty = RegisterProperty<string>(typeof(wkWorkResult), new PropertyInfo<string>("IsImport"));
 		[Column()]
 		public string IsImport
 		{
-			get { return isImport; }
-			set { isImport = value; }
+			get { return GetProperty<string>(IsImportProperty); }
+			set { SetProperty<string>(IsImportProperty, value); }
 		}
 
-		private string importDate;
+		private static PropertyInfo<string> ImportDateProperty = RegisterProperty<string>(typeof(wkWorkResult), new PropertyInfo<string>("ImportDate"));
 		[Column()]
 		public string ImportDate
 		{
-			get { return importDate; }
-			set { importDate = value; }
+			get { return GetProperty<string>(ImportDateProperty); }
+			set { SetProperty<string>(ImportDateProperty, value); }
 		}
 
 		/// <summary>
@@ -456,6 +451,9 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string>(IsEditeProperty, ph.IsEdite);
                 LoadProperty<DateTime>(EditDateProperty, ph.EditDate);
                 LoadProperty<Guid>(EditWhoProperty, ph.EditWho);
+                LoadProperty<string>(ValidateDateProperty, ph.ValidateDate);
+                LoadProperty<string>(IsImportProperty, ph.IsImport);
+                LoadProperty<string>(ImportDateProperty, ph.ImportDate);
             }
         }
 

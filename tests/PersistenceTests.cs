@@ -50,6 +50,60 @@ public class PersistenceTests
         Assert.Throws<ArgumentOutOfRangeException>(() => Call(type, "Get", key));
     }
 
+    /// <summary>A value of the property's type; round 2 gives another one.</summary>
+    private static object Sample(Type type, int round)
+    {
+        type = Nullable.GetUnderlyingType(type) ?? type;
+        if (type == typeof(Guid))
+            return Guid.NewGuid();
+        if (type == typeof(DateTime))
+            return new DateTime(2030, 1, round, 8, 30, 0);
+        if (type == typeof(string))
+            return "v" + round;
+        return type == typeof(decimal) ? round + 0.25m : Convert.ChangeType(round, type);
+    }
+
+    [Theory]
+    [InlineData(typeof(DatDutyInfo), "PostRank")]
+    [InlineData(typeof(DatPost), "EffectDate,ExpireDate")]
+    [InlineData(typeof(DatUser), "AddUser,AddTime")]
+    [InlineData(typeof(hrCandidate), "PostID,ResumeFileName")]
+    [InlineData(typeof(hrEmployee), "DocNo")]
+    [InlineData(typeof(SysFunction), "IsMenu")]
+    [InlineData(typeof(SysOperation), "Caption,Sort")]
+    [InlineData(typeof(SysRoleFunction), "OperateRangeType,BarItems,Depts,Condition")]
+    [InlineData(typeof(SysUserFunction), "OperateRangeType,BarItems,Depts,Condition")]
+    [InlineData(typeof(wkConfirmWorkResult), "PlanWkTimeHour,ActualWkTimeHour")]
+    [InlineData(typeof(wkEmployeeYearVacation), "PastVacationLength,IsClear,PassYearVacation,OprYearVacation")]
+    [InlineData(typeof(wkWorkResult), "ValidateDate,IsImport,ImportDate")]
+    public void GetReadsAndSaveWritesEachColumn(Type type, string names)
+    {
+        var entity = (BaseEntity)Fill.Strings(Call(type, "New"));
+        if (entity is DatUser user)
+        {
+            user.LoginName = Unique("u");
+            user.EmpID = Guid.NewGuid();
+            user.Email = "u@example.com";
+        }
+        if (entity is DatDutyInfo duty)
+            duty.Name = Unique("Duty");
+        var columns = names.Split(',').Select(type.GetProperty).ToArray();
+        foreach (var column in columns)
+            column.SetValue(entity, Sample(column.PropertyType, 1), null);
+        entity.Save();
+        object key = Key(type).GetValue(entity, null);
+        Assert.Equal(columns.Select(c => c.GetValue(entity, null)), columns.Select(c => c.GetValue(Call(type, "Get", key), null)));
+
+        foreach (var column in columns)
+        {
+            var read = (BaseEntity)Call(type, "Get", key);
+            var value = Sample(column.PropertyType, 2);
+            column.SetValue(read, value, null);
+            read.Save();
+            Assert.Equal(value, column.GetValue(Call(type, "Get", key), null));
+        }
+    }
+
     [Fact]
     public void DeleteThenSaveRemovesTheRow()
     {

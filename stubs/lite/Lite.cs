@@ -149,9 +149,9 @@ namespace lite
         /// <summary>Turns a value read from the database into the property's type.</summary>
         private static object FromDb(object value, Type type)
         {
-            type = Nullable.GetUnderlyingType(type) ?? type;
             if (value == null || value is DBNull)
-                return type.IsValueType ? Activator.CreateInstance(type) : null;
+                return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
+            type = Nullable.GetUnderlyingType(type) ?? type;
             if (type.IsInstanceOfType(value))
                 return value;
             if (type.IsEnum)
