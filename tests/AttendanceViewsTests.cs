@@ -209,6 +209,7 @@ public class AttendanceViewsTests
         year.EmployeeID = s.Emp.ID;
         year.YearName = 2031;
         year.TotalVacationLength = 5m;
+        year.PastVacationLength = 1.5m;
         year.Save();
         var affair = Fill.Strings(hrEmployeeAffairs.New());
         affair.EmployeeID = s.Emp.ID;
@@ -247,13 +248,15 @@ public class AttendanceViewsTests
     private static Dictionary<Type, object> SaveWorkResults(Staff s)
     {
         var time = WorkTime(s);
-        var late = Result(s, time, Tuesday, r => { r.LateTime = 5; r.AbsenceTime = 1m; r.BeginCardDateTime = Tuesday.AddHours(8.5); });
+        var late = Result(s, time, Tuesday, r => { r.LateTime = 5; r.AbsenceTime = 1m; r.BinJiaTime = 4m; r.BeginCardDateTime = Tuesday.AddHours(8.5); });
         Result(s, time, Tuesday.AddDays(1), r => { r.AdvancedTime = 3; r.ShiJiaTime = 2m; });
         var confirm = Fill.Strings(wkConfirmWorkResult.New());
         confirm.EmployeeID = s.Emp.ID;
         confirm.YearMonth = "2031-05";
         confirm.PlanWkTime = 22m;
         confirm.ActualWkTime = 21m;
+        confirm.PlanWkTimeHour = 176m;
+        confirm.ActualWkTimeHour = 168m;
         confirm.Save();
         var project = Fill.Strings(wkProjectWorkResult.New());
         project.EmployeeID = s.Emp.ID;
@@ -356,13 +359,8 @@ public class AttendanceViewsTests
         Assert.Equal(new[] { s.User.UName, s.User.UName }, new[] { vacation.AddUserName, vacation.EditWhoName });
         var year = V_wkEmployeeYearVacation.Get((Guid)keys[typeof(V_wkEmployeeYearVacation)]);
         Assert.Equal(new[] { s.Emp.CName, s.Emp.EmployeeCode, s.Dept.DeptName, s.Post.PostName }, new[] { year.CName, year.EmployeeCode, year.DeptName, year.PostName });
-        Assert.Equal(s.Emp.JoinDate, year.JoinDate);
-        // Get leaves the plain-field columns unloaded; the view's row holds them.
-        using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
-        {
-            var row = db.Select<V_wkEmployeeYearVacation>(db.Query().Constrain("ID").Equal(year.ID))[0];
-            Assert.Equal(new[] { s.Dept.LDeptName, "1", "2031-03-01" }, new[] { row.LDeptName, row.EmployeeStatus, row.EffectiveDate });
-        }
+        Assert.Equal(new object[] { s.Emp.JoinDate, s.Emp.ID, 1.5m, s.Dept.DeptPath, s.Dept.LDeptName, s.Dept.DeptID, "x", "1", "2031-03-01" },
+            new object[] { year.JoinDate, year.EmployeeID, year.PastVacationLength, year.DeptPath, year.LDeptName, year.DeptID, year.IsClear, year.EmployeeStatus, year.EffectiveDate });
         Assert.Equal(s.Emp.CName, V_wkEmployeeYearVacationDetail.Get((Guid)keys[typeof(V_wkEmployeeYearVacationDetail)]).proposer);
         Assert.Throws<ArgumentOutOfRangeException>(() => V_wkEmployeeYearVacationDetail.Get(Bill(s, "Vacation", Vacation(s, "ShiJia").ID)));
         var rule = V_wkYearVacationRule.Get((Guid)keys[typeof(V_wkYearVacationRule)]);
@@ -380,10 +378,12 @@ public class AttendanceViewsTests
         Assert.Equal(new[] { s.Emp.CName, s.Dept.DeptPath, "08:30", s.User.UName, s.User.UName },
             new[] { day.CName, day.DeptPath, day.BeginCardDateTime, day.AddUser, day.EditWho });
         Assert.False(string.IsNullOrEmpty(day.WorkTimeName));
+        Assert.Equal(new[] { "x", "x", "x" }, new[] { day.ValidateDate, day.IsImport, day.ImportDate });
         var sal = V_wkWorkResultSal.Get(day.ID);
         Assert.Equal(new object[] { s.Emp.CName, s.Post.PostID, 0m, 1m }, new object[] { sal.EmpName, sal.PostID, sal.CalcAbsenceTime, sal.TotalAbsenceTime });
         var confirm = V_wkConfirmWorkResult.Get((Guid)keys[typeof(V_wkConfirmWorkResult)]);
-        Assert.Equal(new[] { s.Emp.CName, s.Post.PostName, s.Dept.DeptPath }, new[] { confirm.CName, confirm.PostName, confirm.DeptPath });
+        Assert.Equal(new object[] { s.Emp.CName, s.Post.PostName, s.Dept.DeptPath, 176m, 168m },
+            new object[] { confirm.CName, confirm.PostName, confirm.DeptPath, confirm.PlanWkTimeHour, confirm.ActualWkTimeHour });
         Assert.Equal(s.Post.PostName, V_wkProjectWorkResult.Get((Guid)keys[typeof(V_wkProjectWorkResult)]).PostName);
 
         var week = V_wkEmpWeekWorkResult.Get(s.Emp.CName);
@@ -396,8 +396,8 @@ public class AttendanceViewsTests
         Assert.Equal(new object[] { "2031", s.Emp.ID, 1, 1, 1m, 2m },
             new object[] { year.YearName, year.EmployeeID, year.LateTime, year.AdvancedTime, year.AbsenceTime, year.ShiJiaTime });
         var salMonth = V_wkWorkResultSalMonth.Get(month.ID);
-        Assert.Equal(new object[] { "2031-05", 1, 1, 2, 1m, 22m, 21m },
-            new object[] { salMonth.YearMonth, salMonth.LateCount, salMonth.AdvancedCount, salMonth.LateAdvancedCount, salMonth.TotalAbsenceTime, salMonth.PlanWkTime, salMonth.ActualWkTime });
+        Assert.Equal(new object[] { "2031-05", 1, 1, 2, 1m, 22m, 21m, 2m, 4m },
+            new object[] { salMonth.YearMonth, salMonth.LateCount, salMonth.AdvancedCount, salMonth.LateAdvancedCount, salMonth.TotalAbsenceTime, salMonth.PlanWkTime, salMonth.ActualWkTime, salMonth.ShiJiaTime, salMonth.BinJiaTime });
     }
 
     [Fact]

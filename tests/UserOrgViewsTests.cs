@@ -24,14 +24,6 @@ public class UserOrgViewsTests
         [Column] public DateTime LogTime { get; set; }
     }
 
-    private static T Row<T>(string view, string keyColumn, object key) where T : new()
-    {
-        using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
-        {
-            return db.Select<T>(db.Query(view).Constrain(keyColumn).Equal(key)).Single();
-        }
-    }
-
     private static DatDepartment Department(Guid? parentID = null)
     {
         var d = Fill.Strings(DatDepartment.New());
@@ -136,8 +128,13 @@ public class UserOrgViewsTests
         var v = V_DatUser.Get(user.UserID);
         Assert.Equal(new[] { dept.DeptName, parent.DeptName, post.PostName, emp.EmpCode, "F" }, new[] { v.DeptName, v.ParentName, v.PostName, v.EmpCode, v.Sex });
         var staff = Make.User(Employee(OnTheJob, dept.DeptID).ID);
-        var u = Row<V_User>("V_User", "UserID", staff.UserID);
-        Assert.Equal(new[] { dept.LDeptName, dept.DeptPath, staff.LoginName }, new[] { u.LDeptName, u.DeptPath, V_User.Get(staff.UserID).LoginName });
+        staff.AddUser = user.UserID;
+        staff.AddTime = new DateTime(2026, 2, 3, 9, 15, 0);
+        staff.Save();
+        var u = V_User.Get(staff.UserID);
+        Assert.Equal(new object[] { dept.LDeptName, dept.DeptPath, staff.LoginName, user.UserID, staff.AddTime },
+            new object[] { u.LDeptName, u.DeptPath, u.LoginName, u.AddUser, u.AddTime });
+        Assert.Null(V_User.Get(user.UserID).AddUser);
 
         var log = new DataLogRow { DataLogID = Guid.NewGuid(), UserID = user.UserID, Action = "Save", Data = "1", EntityName = "DatPost", LogTime = DateTime.Now };
         using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
@@ -301,10 +298,14 @@ public class UserOrgViewsTests
         contract.EmployeeID = e.ID;
         contract.EndDate = new DateTime(2028, 1, 31);
         Saved(contract);
+        var grade = DatPostDutygrade.New();
+        grade.PostID = post.PostID;
+        grade.DutyGradeId = Phrase("DutyGrade", "Lead");
+        Saved(grade);
 
         var v = V_hrEmployee.Get(e.ID);
-        Assert.Equal(new object[] { 30, 4, "Contract", dept.DeptName, post.PostName, dept.DeptPath, level.LevelName, rank.RankName, "2028-01-31" },
-            new object[] { v.Age, v.CompanyAge, v.EmployeeType, v.DeptName, v.PostName, v.DeptPath, v.PostLevel, v.PostRank, v.ContractEndDate });
+        Assert.Equal(new object[] { 30, 4, "Contract", dept.DeptName, post.PostName, dept.DeptPath, level.LevelName, rank.RankName, "2028-01-31", e.DocNo, "Lead" },
+            new object[] { v.Age, v.CompanyAge, v.EmployeeType, v.DeptName, v.PostName, v.DeptPath, v.PostLevel, v.PostRank, v.ContractEndDate, v.DocNo, v.DutyName });
 
         var lists = new Dictionary<Type, byte>
         {
@@ -330,7 +331,7 @@ public class UserOrgViewsTests
         affair.ReportDate = new DateTime(2026, 3, 1);
         affair.EffectiveDate = new DateTime(2026, 3, 31);
         Saved(affair);
-        var departure = Row<V_hrEmployeeDeparture>("V_hrEmployeeDeparture", "ID", gone.ID);
+        var departure = V_hrEmployeeDeparture.Get(gone.ID);
         Assert.Equal(new DateTime?[] { affair.ReportDate, affair.EffectiveDate }, new[] { departure.ReportDate, departure.EffectDate });
 
         var partTime = hrEmployeePositions.New();
