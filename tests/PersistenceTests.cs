@@ -78,13 +78,7 @@ public class PersistenceTests
     [InlineData(typeof(wkWorkResult), "ValidateDate,IsImport,ImportDate")]
     public void GetReadsAndSaveWritesEachColumn(Type type, string names)
     {
-        var entity = (BaseEntity)Fill.Strings(Call(type, "New"));
-        if (entity is DatUser user)
-        {
-            user.LoginName = Unique("u");
-            user.EmpID = Guid.NewGuid();
-            user.Email = "u@example.com";
-        }
+        var entity = type == typeof(DatUser) ? Make.NewUser() : (BaseEntity)Fill.Strings(Call(type, "New"));
         if (entity is DatDutyInfo duty)
             duty.Name = Unique("Duty");
         var columns = names.Split(',').Select(type.GetProperty).ToArray();

@@ -18,11 +18,18 @@ static class Make
     /// <summary>A saved inside user bound to a new employee id.</summary>
     public static BRARORIA.EHR.Library.DatUser User(System.Guid? empID = null)
     {
+        var u = NewUser(empID);
+        u.Save();
+        return u;
+    }
+
+    /// <summary>An inside user, not yet saved, that its checks let through.</summary>
+    public static BRARORIA.EHR.Library.DatUser NewUser(System.Guid? empID = null)
+    {
         var u = Fill.Strings(BRARORIA.EHR.Library.DatUser.New());
         u.LoginName = "u" + System.Guid.NewGuid().ToString("N");
         u.Email = "u@example.com";
         u.EmpID = empID ?? System.Guid.NewGuid();
-        u.Save();
         return u;
     }
 }
