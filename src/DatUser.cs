@@ -291,15 +291,15 @@ namespace BRARORIA.EHR.Library
         protected override void AddBusinessRules()
         {
             ValidationRules.AddRule(CommonRules.StringRequired, "LoginName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("LoginName", (int)100));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("LoginName", 100));
             ValidationRules.AddRule(CommonRules.StringRequired, "UName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("UName", (int)30));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("UName", 30));
             ValidationRules.AddRule(CommonRules.StringRequired, "Email");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("Email", (int)255));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("Email", 255));
             ValidationRules.AddRule(CommonRules.StringRequired, "Password");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("Password", (int)50));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("Password", 50));
             ValidationRules.AddRule(CommonRules.StringRequired, "IkeySN");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("IkeySN", (int)50));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("IkeySN", 50));
         }
 
         #endregion

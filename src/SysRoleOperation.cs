@@ -117,7 +117,7 @@ namespace BRARORIA.EHR.Library
 			IDb db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
 			IQuery q = db.Query();
 			q.Constrain("RoleOperationID").Equal(RoleOperationID);
-			SysRoleOperation data = (SysRoleOperation)db.Select<SysRoleOperation>(q)[0];
+			SysRoleOperation data = db.Select<SysRoleOperation>(q)[0];
 			
 			LoadProperty<System.Guid>(RoleOperationIDProperty, data.RoleOperationID);
 			LoadProperty<System.Guid>(RoleIDProperty, data.RoleID);

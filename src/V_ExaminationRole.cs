@@ -394,42 +394,42 @@ namespace BRARORIA.EHR.Library
             // Both employee name fields are limited to 20 characters. A 21-character name breaks
             // the rule, and an empty string counts as missing.
             ValidationRules.AddRule(CommonRules.StringRequired,"RoleEmpName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("RoleEmpName",(int)(20)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("RoleEmpName",20));
             ValidationRules.AddRule(CommonRules.StringRequired,"RoleEmployeeCode");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("RoleEmployeeCode",(int)(20)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("RoleEmployeeCode",20));
             ValidationRules.AddRule(CommonRules.StringRequired,"DeptName");
             // Department names and both department path fields are limited to 50 characters.
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("DeptName",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("DeptName",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"DeptPath");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("DeptPath",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("DeptPath",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"RolePostName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("RolePostName",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("RolePostName",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"ObjectEmpName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectEmpName",(int)(20)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectEmpName",20));
             ValidationRules.AddRule(CommonRules.StringRequired,"ObjectEmployeeCode");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectEmployeeCode",(int)(20)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectEmployeeCode",20));
             ValidationRules.AddRule(CommonRules.StringRequired,"ObjectDeptName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectDeptName",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectDeptName",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"ObjectDeptPath");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectDeptPath",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectDeptPath",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"ObjectPostName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectPostName",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("ObjectPostName",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"PlanName");
             // The plan name allows up to 100 characters, more than the other name fields.
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("PlanName",(int)(100)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("PlanName",100));
             // Notes are required too, so a record with blank notes stays invalid even when every
             // other field is filled. The limit is 500 characters.
             ValidationRules.AddRule(CommonRules.StringRequired,"Notes");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("Notes",(int)(500)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("Notes",500));
             ValidationRules.AddRule(CommonRules.StringRequired,"SolutionName");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("SolutionName",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("SolutionName",50));
             ValidationRules.AddRule(CommonRules.StringRequired,"CreatUser");
             // CreatUser is limited to 30 characters. AddUser is a Guid and is not validated.
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("CreatUser",(int)(30)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("CreatUser",30));
             // IsAppraise is held as text and is only checked for presence and for a length of at
             // most 50.
             ValidationRules.AddRule(CommonRules.StringRequired,"IsAppraise");
-            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("IsAppraise",(int)(50)));
+            ValidationRules.AddRule(CommonRules.StringMaxLength, new CommonRules.MaxLengthRuleArgs("IsAppraise",50));
         }
         #endregion
 

@@ -200,7 +200,7 @@ namespace BRARORIA.EHR.Library
 			q.Constrain("SkillID").Equal(SkillID);
 			// Throws when no row matches, because [0] is read from the result without any count
 			// check.
-			V_datSkillLevel data = (V_datSkillLevel)db.Select<V_datSkillLevel>(q)[0];
+			V_datSkillLevel data = db.Select<V_datSkillLevel>(q)[0];
 			
 			LoadProperty<System.Guid>(SkillIDProperty, data.SkillID);
 			LoadProperty<string>(SkillNameProperty, data.SkillName);

@@ -193,7 +193,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(string PlanName)
         {
             // The plan name string is the delete criteria.
-            DataPortal.Delete<V_hrCandidatePrimariesSelection>((string)PlanName);
+            DataPortal.Delete<V_hrCandidatePrimariesSelection>(PlanName);
         }
         #endregion
 
@@ -221,7 +221,7 @@ namespace BRARORIA.EHR.Library
                 // returned row is loaded.
                 q.Constrain("PlanName").Equal(PlanName);
                 // Indexing [0] requires at least one row. A plan name with no match fails here.
-                V_hrCandidatePrimariesSelection p = (V_hrCandidatePrimariesSelection)db.Select<V_hrCandidatePrimariesSelection>(q)[0];
+                V_hrCandidatePrimariesSelection p = db.Select<V_hrCandidatePrimariesSelection>(q)[0];
 
                 // LoadProperty fills the fields without triggering rules or setting the dirty
                 // flag.

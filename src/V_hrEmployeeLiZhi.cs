@@ -193,7 +193,7 @@ namespace BRARORIA.EHR.Library
         public static void Delete(System.Guid ID)
         {
             // The bare Guid is the delete criteria.
-            DataPortal.Delete<V_hrEmployeeLiZhi>((System.Guid)ID);
+            DataPortal.Delete<V_hrEmployeeLiZhi>(ID);
         }
         #endregion
 
@@ -222,7 +222,7 @@ namespace BRARORIA.EHR.Library
                 q.Constrain("ID").Equal(ID);
                 // Indexing [0] requires the query to return at least one row. If no row matches
                 // the ID, the fetch fails here instead of returning an empty object.
-                V_hrEmployeeLiZhi p = (V_hrEmployeeLiZhi)db.Select<V_hrEmployeeLiZhi>(q)[0];
+                V_hrEmployeeLiZhi p = db.Select<V_hrEmployeeLiZhi>(q)[0];
 
                 // LoadProperty sets values without running rules or marking the object dirty. A
                 // freshly fetched object stays clean, so a later save sees no edits.

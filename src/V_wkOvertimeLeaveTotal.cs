@@ -230,7 +230,7 @@ namespace BRARORIA.EHR.Library
             {
                 // The query layer is built over the connection the manager already holds, so it
                 // opens no second connection of its own.
-                IDb db = DbFactory.Instance.GetDb((System.Data.IDbConnection)mgr.Connection);
+                IDb db = DbFactory.Instance.GetDb(mgr.Connection);
                 lite.IQuery q = db.Query();
                 // The filter goes on the EmployeeID column, the key named in both Table
                 // attributes, so at most one row is expected per employee.

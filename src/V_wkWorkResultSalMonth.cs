@@ -384,7 +384,7 @@ namespace BRARORIA.EHR.Library
 			// releases it unless an outer caller still holds it.
 			using (var cm = ConnectionManager<System.Data.SqlClient.SqlConnection>.GetManager("ConnString"))
 			{
-				var db = OpenExpressApp.ORM.DbFactory.Instance.GetDb((System.Data.IDbConnection)cm.Connection);
+				var db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(cm.Connection);
 				var query = db.Query();
 				query.Constrain("ID").Equal(ID);
 				// Only the first matching row is used. If the key matches nothing, indexing the

@@ -256,7 +256,7 @@ namespace BRARORIA.EHR.Library
 			q.Constrain("ID").Equal(ID);
 			// Indexing [0] assumes at least one matching row. An unknown ID raises an error here
 			// instead of returning null. If several rows match, only the first is used.
-			hrEmployeeTrainings data = (hrEmployeeTrainings)db.Select<hrEmployeeTrainings>(q)[0];
+			hrEmployeeTrainings data = db.Select<hrEmployeeTrainings>(q)[0];
 			
 			// Each column added to the class must also be copied here, or it stays at its default
 			// after a fetch.

@@ -222,7 +222,7 @@ namespace BRARORIA.EHR.Library
 			// connection.
 			using (var cm = ConnectionManager<System.Data.SqlClient.SqlConnection>.GetManager("ConnString"))
 			{
-				var db = OpenExpressApp.ORM.DbFactory.Instance.GetDb((System.Data.IDbConnection)cm.Connection);
+				var db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(cm.Connection);
 				var query = db.Query();
 				query.Constrain("ID").Equal(ID);
 				// Takes the first row matching the key. When no row matches, indexing the first
