@@ -209,7 +209,6 @@ namespace BRARORIA.EHR.Library
             string str = "";
             if (IsOutsite == true)
             {
-              string strIsDefaultRoleName=   IsDefaultRoleName;
                 if (CustomerID == Guid.Empty)
                 {
                     str = "客户不能为空!";

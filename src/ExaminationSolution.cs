@@ -143,10 +143,9 @@ namespace BRARORIA.EHR.Library
 		            var q = dbProvider.Query();
                     // Filters on the key column, so at most one row is expected.
                     q.Constrain("ID").Equal(ID);
-                    var dt = dbProvider.Select<BRARORIA.EHR.Library.ExaminationSolution>(q);
             // Uses only the first row returned. The mapper builds a separate instance, and its
             // values are copied into this object below.
-            BRARORIA.EHR.Library.ExaminationSolution data = dt[0];
+            BRARORIA.EHR.Library.ExaminationSolution data = dbProvider.Select<BRARORIA.EHR.Library.ExaminationSolution>(q)[0];
                     // LoadProperty sets the values without marking the object dirty or running
                     // rules. The object therefore stays in its freshly fetched state.
                     LoadProperty(IDProperty, data.ID);

@@ -238,10 +238,9 @@ namespace BRARORIA.EHR.Library
                 IDb db = DbFactory.Instance.GetDb(cm.Connection);
                 IQuery w = db.Query();
                 w.Constrain("ID").Equal(ID);
-                lite.EntityList<V_ExaminationPlan> resultlist = db.Select<V_ExaminationPlan>(w);
                 // An empty result list throws here; a missing ID surfaces as an index error, not a
                 // not-found result.
-                V_ExaminationPlan result = resultlist[0];
+                V_ExaminationPlan result = db.Select<V_ExaminationPlan>(w)[0];
 
                 LoadProperty(IDProperty, result.ID);
                 LoadProperty(CaptionProperty, result.Caption);

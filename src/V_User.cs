@@ -419,12 +419,11 @@ namespace BRARORIA.EHR.Library
       {
           public EmpDefault_Value(Guid UserID)
           {
-              IResultSet rs = null;
               // The database handle is disposed when this block ends. Only the first row is read
               // before that.
               using (var db = OpenExpressApp.DB.Utils.DBHelper.CreateDb("ConnString"))
               {
-                  rs = db.Exec("sp_workflowAndformdefaultbyUser", UserID);
+                  IResultSet rs = db.Exec("sp_workflowAndformdefaultbyUser", UserID);
                   if (rs.Rows > 0)
                   {
                       var row = rs.GetRow(0);

@@ -184,9 +184,8 @@ namespace BRARORIA.EHR.Library
                     var dbProvider = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
 		            var q = dbProvider.Query();
                     q.Constrain("ID").Equal(ID);
-                    var dt = dbProvider.Select<BRARORIA.EHR.Library.V_hrEmployeePositionsPartTime>(q);
             // Only the first row is used. Filtering on ID should yield at most one.
-            BRARORIA.EHR.Library.V_hrEmployeePositionsPartTime data = dt[0];
+            BRARORIA.EHR.Library.V_hrEmployeePositionsPartTime data = dbProvider.Select<BRARORIA.EHR.Library.V_hrEmployeePositionsPartTime>(q)[0];
                     // LoadProperty fills values without marking the object dirty or running rules.
                     // A new property must also be loaded here, or it stays at its default after a
                     // fetch.

@@ -242,9 +242,8 @@ namespace BRARORIA.EHR.Library
                     var dbProvider = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
 		            var q = dbProvider.Query();
                     q.Constrain("ID").Equal(ID);
-                    var dt = dbProvider.Select<BRARORIA.EHR.Library.V_hrRequirement>(q);
             // Takes the first row only, since filtering on ID should yield at most one.
-            BRARORIA.EHR.Library.V_hrRequirement data = dt[0];
+            BRARORIA.EHR.Library.V_hrRequirement data = dbProvider.Select<BRARORIA.EHR.Library.V_hrRequirement>(q)[0];
                     // Each column is copied with LoadProperty, so the object is not marked dirty
                     // and no rules run during the load. Add a line here for any new property, or
                     // it stays at its default after a fetch.

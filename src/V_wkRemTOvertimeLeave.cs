@@ -151,15 +151,12 @@ namespace BRARORIA.EHR.Library
             // Only the three text fields carry rules; the Guid and numeric hour fields are never
             // validated here.
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "EmployeeCode");
-Csla.Validation.CommonRules.MaxLengthRuleArgs args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("EmployeeCode", 20);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("EmployeeCode", 20));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "CName");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("CName", 20);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("CName", 20));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "LDeptName");
-// LDeptName allows 500 characters, far more than the 20 allowed for code and name.
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("LDeptName", 500);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            // LDeptName allows 500 characters, far more than the 20 allowed for code and name.
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("LDeptName", 500));
         }
 
         #endregion

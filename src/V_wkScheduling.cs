@@ -199,34 +199,23 @@ namespace BRARORIA.EHR.Library
             // Each text field gets a required rule followed by a length rule, so an empty value
             // and an overlong value are reported separately.
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "EmpName");
-// One args variable is reused for every length rule; each AddRule takes the instance current at
-// the time of the call before it is replaced.
-Csla.Validation.CommonRules.MaxLengthRuleArgs args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("EmpName", 20);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("EmpName", 20));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "EmployeeCode");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("EmployeeCode", 20);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("EmployeeCode", 20));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "DeptName");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("DeptName", 50);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("DeptName", 50));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "DeptPath");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("DeptPath", 50);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("DeptPath", 50));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "PostName");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("PostName", 50);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("PostName", 50));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "WokrTimeName");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("WokrTimeName", 50);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("WokrTimeName", 50));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "WorkDate");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("WorkDate", 100);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("WorkDate", 100));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "AddUserName");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("AddUserName", 30);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("AddUserName", 30));
             ValidationRules.AddRule(Csla.Validation.CommonRules.StringRequired, "EditWhoName");
-args = new Csla.Validation.CommonRules.MaxLengthRuleArgs("EditWhoName", 30);
-ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, args);
+            ValidationRules.AddRule(Csla.Validation.CommonRules.StringMaxLength, new Csla.Validation.CommonRules.MaxLengthRuleArgs("EditWhoName", 30));
         }
 
         #endregion

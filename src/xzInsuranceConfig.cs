@@ -194,9 +194,8 @@ namespace BRARORIA.EHR.Library
                 IDb db = DbFactory.Instance.GetDb(cm.Connection);
                 IQuery w = db.Query();
                 w.Constrain("ID").Equal(ID);
-                lite.EntityList<xzInsuranceConfig> resultlist = db.Select<xzInsuranceConfig>(w);
                 // An empty result list throws here when the ID does not exist.
-                xzInsuranceConfig result = resultlist[0];
+                xzInsuranceConfig result = db.Select<xzInsuranceConfig>(w)[0];
 
                 LoadProperty(IDProperty, result.ID);
                 LoadProperty(InsuranceTypeProperty, result.InsuranceType);
