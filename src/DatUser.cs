@@ -283,7 +283,7 @@ namespace BRARORIA.EHR.Library
             return str;
         }
 
-        public bool IsExist(string loingName)
+        public bool IsExist(string loginName)
         {
             return true;
         }

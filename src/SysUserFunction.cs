@@ -36,17 +36,13 @@ namespace BRARORIA.EHR.Library
 
         #region UserID Property
 
-        /// <summary>
-        /// The field is named RoleIDProperty but is registered under "UserID", and it is the
-        /// backing store for the UserID property.
-        /// </summary>
-        private static PropertyInfo<Guid> RoleIDProperty = RegisterProperty<Guid>(typeof(SysUserFunction), new PropertyInfo<Guid>("UserID"));
+        private static PropertyInfo<Guid> UserIDProperty = RegisterProperty<Guid>(typeof(SysUserFunction), new PropertyInfo<Guid>("UserID"));
         [lite.Column]
         public Guid UserID
         {
-            get { return GetProperty<Guid>(RoleIDProperty); }
+            get { return GetProperty<Guid>(UserIDProperty); }
 
-            set { SetProperty(RoleIDProperty, value); }
+            set { SetProperty(UserIDProperty, value); }
         }
         #endregion
 
@@ -128,21 +124,17 @@ namespace BRARORIA.EHR.Library
 
 
 
-        /// <summary>
-        /// The parameter is named RoleFunctionID, but its value is matched against the
-        /// UserFunctionID key.
-        /// </summary>
-        public static SysUserFunction Get(Guid RoleFunctionID)
+        public static SysUserFunction Get(Guid UserFunctionID)
         {
-            return DataPortal.Fetch<SysUserFunction>(new SingleLazyCriteria<SysUserFunction, System.Guid>(RoleFunctionID, false));
+            return DataPortal.Fetch<SysUserFunction>(new SingleLazyCriteria<SysUserFunction, System.Guid>(UserFunctionID, false));
         }
 
         /// <summary>
         /// Deletes by key without loading the object first.
         /// </summary>
-        public static void Delete(Guid RoleFunctionID)
+        public static void Delete(Guid UserFunctionID)
         {
-            DataPortal.Delete<SysUserFunction>(RoleFunctionID);
+            DataPortal.Delete<SysUserFunction>(UserFunctionID);
         }
         #endregion
 
@@ -161,20 +153,20 @@ namespace BRARORIA.EHR.Library
         /// <summary>
         /// Expects exactly one matching row. If none matches, r[0] throws an index exception.
         /// </summary>
-        private void DataPortal_Fetch(Guid RoleFunctionID)
+        private void DataPortal_Fetch(Guid UserFunctionID)
         {
             using (ConnectionManager<System.Data.SqlClient.SqlConnection> cm = ConnectionManager<System.Data.SqlClient.SqlConnection>.GetManager("ConnString"))
             {
                 lite.IDb db = DbFactory.Instance.GetDb(cm.Connection);
                 lite.IQuery q = db.Query();
-                q.Constrain("UserFunctionID").Equal(RoleFunctionID);
+                q.Constrain("UserFunctionID").Equal(UserFunctionID);
 
                 SysUserFunction[] r = db.Select<SysUserFunction>(q);
 
                 // LoadProperty sets values without marking the object dirty or running rules, so a
                 // freshly fetched object is not seen as changed.
                 LoadProperty<System.Guid>(UserFunctionIDProperty, r[0].UserFunctionID);
-                LoadProperty<System.Guid>(RoleIDProperty, r[0].UserID);
+                LoadProperty<System.Guid>(UserIDProperty, r[0].UserID);
                 LoadProperty<System.Guid>(FunctionIDProperty, r[0].FunctionID);
                 LoadProperty<string>(OperateRangeTypeProperty, r[0].OperateRangeType);
                 LoadProperty<string>(BarItemsProperty, r[0].BarItems);

@@ -119,16 +119,12 @@ namespace BRARORIA.EHR.Library
         }
 
         //结束时间
-        private static PropertyInfo<DateTime> EndimeProperty = RegisterProperty<DateTime>(typeof(V_wkOvertimeLeave), new PropertyInfo<DateTime>("EndTime"));
-        /// <summary>
-        /// The backing field is registered as "EndTime". That string, not the field's name, is what
-        /// rules and data binding see.
-        /// </summary>
+        private static PropertyInfo<DateTime> EndTimeProperty = RegisterProperty<DateTime>(typeof(V_wkOvertimeLeave), new PropertyInfo<DateTime>("EndTime"));
         [Column]
         public DateTime EndTime
         {
-            get { return GetProperty<DateTime>(EndimeProperty); }
-            set { SetProperty<DateTime>(EndimeProperty, value); }
+            get { return GetProperty<DateTime>(EndTimeProperty); }
+            set { SetProperty<DateTime>(EndTimeProperty, value); }
         }
 
         //工作日加班时间
@@ -365,7 +361,7 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string>(FlowTypeProperty, vc[0].FlowType);
                 LoadProperty<DateTime>(FlowEndTimeProperty, vc[0].FlowEndTime);
                 LoadProperty<DateTime>(BeginTimeProperty, vc[0].BeginTime);
-                LoadProperty<DateTime>(EndimeProperty, vc[0].EndTime);
+                LoadProperty<DateTime>(EndTimeProperty, vc[0].EndTime);
                 LoadProperty<decimal>(WorkDayOverTimeProperty, vc[0].WorkDayOverTime);
                 LoadProperty<decimal>(WeekendOverTimeProperty, vc[0].WeekendOverTime);
                 LoadProperty<decimal>(HolidayOverTimeProperty, vc[0].HolidayOverTime);

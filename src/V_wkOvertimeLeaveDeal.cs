@@ -110,18 +110,13 @@ namespace BRARORIA.EHR.Library
             set { SetProperty<DateTime>(BeginTimeProperty, value); }
         }
 
-        /// <summary>
-        /// The field name differs from the property, but the registered name "EndTime" is the one
-        /// that binds to the EndTime property and column. Keep the string in step with the property
-        /// name if either is renamed.
-        /// </summary>
-        private static PropertyInfo<DateTime> EndimeProperty = RegisterProperty<DateTime>(typeof(V_wkOvertimeLeaveDeal), new PropertyInfo<DateTime>("EndTime"));
+        private static PropertyInfo<DateTime> EndTimeProperty = RegisterProperty<DateTime>(typeof(V_wkOvertimeLeaveDeal), new PropertyInfo<DateTime>("EndTime"));
 
         [lite.Column()]
         public DateTime EndTime
         {
-            get { return GetProperty<DateTime>(EndimeProperty); }
-            set { SetProperty<DateTime>(EndimeProperty, value); }
+            get { return GetProperty<DateTime>(EndTimeProperty); }
+            set { SetProperty<DateTime>(EndTimeProperty, value); }
         }
 
         private static PropertyInfo<decimal> WorkDayOverTimeProperty = RegisterProperty<decimal>(typeof(V_wkOvertimeLeaveDeal), new PropertyInfo<decimal>("WorkDayOverTime"));
@@ -343,8 +338,7 @@ namespace BRARORIA.EHR.Library
                 LoadProperty<string>(FlowTypeProperty, entity.FlowType);
                 LoadProperty<DateTime>(FlowEndTimeProperty, entity.FlowEndTime);
                 LoadProperty<DateTime>(BeginTimeProperty, entity.BeginTime);
-                // This loads EndTime through the differently named field declared above.
-                LoadProperty<DateTime>(EndimeProperty, entity.EndTime);
+                LoadProperty<DateTime>(EndTimeProperty, entity.EndTime);
                 LoadProperty<decimal>(WorkDayOverTimeProperty, entity.WorkDayOverTime);
                 LoadProperty<decimal>(WeekendOverTimeProperty, entity.WeekendOverTime);
                 LoadProperty<decimal>(HolidayOverTimeProperty, entity.HolidayOverTime);

@@ -76,12 +76,8 @@ namespace BRARORIA.EHR.Library
             }
         }
 
-        /// <summary>
-        /// Backed by the field bt declared at the bottom of the class, not by a field named after
-        /// the property.
-        /// </summary>
         [Column]
-        public string PositiveBaseSalary { get {return bt; } set { bt = value; } }
+        public string PositiveBaseSalary { get {return _PositiveBaseSalary; } set { _PositiveBaseSalary = value; } }
         [Column]
         public System.Guid ID
         {
@@ -155,7 +151,7 @@ namespace BRARORIA.EHR.Library
 
 
 
-        private string bt;
+        private string _PositiveBaseSalary;
 
 
     }
