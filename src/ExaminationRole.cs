@@ -264,17 +264,17 @@ namespace BRARORIA.EHR.Library
                 q.Constrain("ID").Equal(ID);
                 // Only the first row is used. If no row has this ID, there is no element 0 and the
                 // fetch fails.
-                ExaminationRole list = db.Select<ExaminationRole>(q)[0];
+                ExaminationRole data = db.Select<ExaminationRole>(q)[0];
                 // LoadProperty fills fields without running rules or setting the dirty flag, so
                 // the loaded role reads as clean.
-                LoadProperty(IDProperty, list.ID);
-                LoadProperty(PostIDProperty, list.PostID);
-                LoadProperty(EmployeeIDProperty, list.EmployeeID);
-                LoadProperty(WeightProperty, list.Weight);
-                LoadProperty(ObjectIDProperty, list.ObjectID);
-                LoadProperty(IsAppraiseProperty, list.IsAppraise);
-                LoadProperty(AddUserProperty, list.AddUser);
-                LoadProperty(AddTimeProperty, list.AddTime);
+                LoadProperty(IDProperty, data.ID);
+                LoadProperty(PostIDProperty, data.PostID);
+                LoadProperty(EmployeeIDProperty, data.EmployeeID);
+                LoadProperty(WeightProperty, data.Weight);
+                LoadProperty(ObjectIDProperty, data.ObjectID);
+                LoadProperty(IsAppraiseProperty, data.IsAppraise);
+                LoadProperty(AddUserProperty, data.AddUser);
+                LoadProperty(AddTimeProperty, data.AddTime);
             }
         }
 

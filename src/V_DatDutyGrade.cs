@@ -168,12 +168,12 @@ namespace BRARORIA.EHR.Library
             // disposing it closes the connection only when the outermost user releases it.
             using (var ctx = ConnectionManager<SqlConnection>.GetManager("ConnString"))
             {
-                lite.IDb peopleDB = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
-                lite.IQuery pq = peopleDB.Query();
-                pq.Constrain("PhraseID").Equal(PhraseID);
+                lite.IDb db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
+                lite.IQuery q = db.Query();
+                q.Constrain("PhraseID").Equal(PhraseID);
                 // The ORM fills a separate instance, and its values are copied field by field
                 // below.
-                BRARORIA.EHR.Library.V_DatDutyGrade Item = peopleDB.Select<BRARORIA.EHR.Library.V_DatDutyGrade>(pq)[0];
+                BRARORIA.EHR.Library.V_DatDutyGrade Item = db.Select<BRARORIA.EHR.Library.V_DatDutyGrade>(q)[0];
 
                 // LoadProperty sets values without marking the object dirty and without running
                 // rules, so the fetched object starts unchanged.

@@ -260,18 +260,18 @@ namespace BRARORIA.EHR.Library
                 q.Constrain("ID").Equal(ID);
                 // Only the first matching row is read. If no row matches, there is no element 0,
                 // so the fetch fails instead of returning an empty object.
-                V_ExaminationItem list = db.Select<V_ExaminationItem>(q)[0];
+                V_ExaminationItem data = db.Select<V_ExaminationItem>(q)[0];
                 // LoadProperty sets values without running rules or marking the object dirty. A
                 // freshly fetched object therefore counts as unchanged.
-                LoadProperty(IDProperty, list.ID);
-                LoadProperty(itemnameProperty, list.itemname);
-                LoadProperty(cateoryidProperty, list.cateoryid);
-                LoadProperty(RemarkProperty, list.Remark);
-                LoadProperty(cateorynameProperty, list.cateoryname);
-                LoadProperty(cateoryvalueProperty, list.cateoryvalue);
-                LoadProperty(cateoryseqProperty, list.cateoryseq);
-                LoadProperty(AddUserProperty, list.AddUser);
-                LoadProperty(AddTimeProperty, list.AddTime);
+                LoadProperty(IDProperty, data.ID);
+                LoadProperty(itemnameProperty, data.itemname);
+                LoadProperty(cateoryidProperty, data.cateoryid);
+                LoadProperty(RemarkProperty, data.Remark);
+                LoadProperty(cateorynameProperty, data.cateoryname);
+                LoadProperty(cateoryvalueProperty, data.cateoryvalue);
+                LoadProperty(cateoryseqProperty, data.cateoryseq);
+                LoadProperty(AddUserProperty, data.AddUser);
+                LoadProperty(AddTimeProperty, data.AddTime);
             }
         }
 

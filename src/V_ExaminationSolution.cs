@@ -143,10 +143,10 @@ namespace BRARORIA.EHR.Library
 		{
             using (var ctx = ConnectionManager<SqlConnection>.GetManager("ConnString"))
             {
-                lite.IDb peopleDB = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
-                lite.IQuery pq = peopleDB.Query();
-                pq.Constrain("ID").Equal(ID);
-                BRARORIA.EHR.Library.V_ExaminationSolution Item = peopleDB.Select<BRARORIA.EHR.Library.V_ExaminationSolution>(pq)[0];
+                lite.IDb db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
+                lite.IQuery q = db.Query();
+                q.Constrain("ID").Equal(ID);
+                BRARORIA.EHR.Library.V_ExaminationSolution Item = db.Select<BRARORIA.EHR.Library.V_ExaminationSolution>(q)[0];
 
                 // LoadProperty copies values without validation or dirty marking, so the fetched
                 // object starts unchanged.

@@ -277,16 +277,16 @@ namespace BRARORIA.EHR.Library
                 q.Constrain("DataLogID").Equal(DataLogID);
                 // Only the first matching row is read. An unknown key leaves no element 0, and the
                 // fetch fails.
-                V_SysDataLog list = db.Select<V_SysDataLog>(q)[0];
+                V_SysDataLog data = db.Select<V_SysDataLog>(q)[0];
                 // LoadProperty assigns values without rules or dirty tracking, so a fetched entry
                 // starts unchanged.
-                LoadProperty(DataLogIDProperty, list.DataLogID);
-                LoadProperty(UserIDProperty, list.UserID);
-                LoadProperty(ActionProperty, list.Action);
-                LoadProperty(DataProperty, list.Data);
-                LoadProperty(EntityNameProperty, list.EntityName);
-                LoadProperty(LogTimeProperty, list.LogTime);
-                LoadProperty(UNameProperty, list.UName);
+                LoadProperty(DataLogIDProperty, data.DataLogID);
+                LoadProperty(UserIDProperty, data.UserID);
+                LoadProperty(ActionProperty, data.Action);
+                LoadProperty(DataProperty, data.Data);
+                LoadProperty(EntityNameProperty, data.EntityName);
+                LoadProperty(LogTimeProperty, data.LogTime);
+                LoadProperty(UNameProperty, data.UName);
             }
         }
 

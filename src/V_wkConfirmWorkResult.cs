@@ -756,13 +756,13 @@ namespace BRARORIA.EHR.Library
             // block ends.
             using (var ctx = ConnectionManager<SqlConnection>.GetManager("ConnString"))
             {
-                var service = DbFactory.Instance.GetDb(ctx.Connection);
-                var query = service.Query();
+                var db = DbFactory.Instance.GetDb(ctx.Connection);
+                var query = db.Query();
                 query.Constrain("ID").Equal(ID);
                 // Only the first row of the result is used, so the query is expected to match
                 // exactly one record by ID. When nothing matches, indexing the empty list throws
                 // instead of returning null, and the caller of Get sees that exception.
-                V_wkConfirmWorkResult p = service.Select<V_wkConfirmWorkResult>(query)[0];
+                V_wkConfirmWorkResult p = db.Select<V_wkConfirmWorkResult>(query)[0];
 
                 // Each value is copied with LoadProperty rather than through the public setters.
                 // This way loading does not mark the object dirty or fire property-changed

@@ -179,10 +179,10 @@ namespace BRARORIA.EHR.Library
 		{
             using (var ctx = ConnectionManager<SqlConnection>.GetManager("ConnString"))
             {
-                lite.IDb peopleDB = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
-                lite.IQuery pq = peopleDB.Query();
-                pq.Constrain("ID").Equal(ID);
-                BRARORIA.EHR.Library.V_xzEmpInsuranceDeptTotal Item = peopleDB.Select<BRARORIA.EHR.Library.V_xzEmpInsuranceDeptTotal>(pq)[0];
+                lite.IDb db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
+                lite.IQuery q = db.Query();
+                q.Constrain("ID").Equal(ID);
+                BRARORIA.EHR.Library.V_xzEmpInsuranceDeptTotal Item = db.Select<BRARORIA.EHR.Library.V_xzEmpInsuranceDeptTotal>(q)[0];
 
                 // Values are copied with LoadProperty, which skips rules and leaves the object
                 // unmodified.

@@ -152,10 +152,10 @@ namespace BRARORIA.EHR.Library
 		{
             using (var ctx = ConnectionManager<SqlConnection>.GetManager("ConnString"))
             {
-                lite.IDb peopleDB = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
-                lite.IQuery pq = peopleDB.Query();
-                pq.Constrain("ID").Equal(ID);
-                BRARORIA.EHR.Library.wkCalendar Item = peopleDB.Select<BRARORIA.EHR.Library.wkCalendar>(pq)[0];
+                lite.IDb db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
+                lite.IQuery q = db.Query();
+                q.Constrain("ID").Equal(ID);
+                BRARORIA.EHR.Library.wkCalendar Item = db.Select<BRARORIA.EHR.Library.wkCalendar>(q)[0];
 
                 // Values are loaded without running rules or marking the object dirty.
                 LoadProperty<Guid>(IDProperty, Item.ID);

@@ -112,10 +112,10 @@ namespace BRARORIA.EHR.Library
 		{
             using (var ctx = ConnectionManager<SqlConnection>.GetManager("ConnString"))
             {
-                lite.IDb peopleDB = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
-                lite.IQuery pq = peopleDB.Query();
-                pq.Constrain("ID").Equal(ID);
-                BRARORIA.EHR.Library.wkDeptWorkTime Item = peopleDB.Select<BRARORIA.EHR.Library.wkDeptWorkTime>(pq)[0];
+                lite.IDb db = OpenExpressApp.ORM.DbFactory.Instance.GetDb(ctx.Connection);
+                lite.IQuery q = db.Query();
+                q.Constrain("ID").Equal(ID);
+                BRARORIA.EHR.Library.wkDeptWorkTime Item = db.Select<BRARORIA.EHR.Library.wkDeptWorkTime>(q)[0];
 
                 // LoadProperty bypasses rules and change tracking, so the loaded object is not
                 // marked dirty.

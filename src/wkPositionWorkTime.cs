@@ -130,14 +130,14 @@ namespace BRARORIA.EHR.Library
                 q1.Constrain("ID").Equal(ID);
                 // Index [0] assumes at least one row matches. An ID with no row throws instead of
                 // returning null, and if several rows match, only the first is used.
-                wkPositionWorkTime _wkHistoryOrg = db.Select<wkPositionWorkTime>(q1)[0];
+                wkPositionWorkTime data = db.Select<wkPositionWorkTime>(q1)[0];
 
-                //load _wkHistoryOrg's info 
-                LoadProperty<System.Guid>(IDProperty, _wkHistoryOrg.ID);
+                //load data's info 
+                LoadProperty<System.Guid>(IDProperty, data.ID);
                 // LoadProperty is used rather than the setters, so loading does not mark the
                 // object dirty or run rules.
-                LoadProperty<System.Guid>(PostitionIDProperty, _wkHistoryOrg.PostitionID);
-                LoadProperty<System.Guid>(WorkTimeIDProperty, _wkHistoryOrg.WorkTimeID);
+                LoadProperty<System.Guid>(PostitionIDProperty, data.PostitionID);
+                LoadProperty<System.Guid>(WorkTimeIDProperty, data.WorkTimeID);
 	       }
         }
 

@@ -437,9 +437,9 @@ namespace BRARORIA.EHR.Library
             {
                 // The ORM session is built on the managed connection, so the query below runs on
                 // that same connection.
-                var txn = DbFactory.Instance.GetDb(ctx.Connection);
+                var db = DbFactory.Instance.GetDb(ctx.Connection);
 
-                IQuery itemQuery = txn.Query();
+                IQuery itemQuery = db.Query();
 
                 // The query filters on the "ID" column, the column named as the key in the Table
                 // attribute on this class.
@@ -447,7 +447,7 @@ namespace BRARORIA.EHR.Library
 
                 // The copy is taken from the first row that the query returns. Matching is on ID,
                 // the primary key, so at most one row is expected.
-                wkProjectWorkResult o = txn.Select<wkProjectWorkResult>(itemQuery)[0];
+                wkProjectWorkResult o = db.Select<wkProjectWorkResult>(itemQuery)[0];
 
                 // Values are copied with LoadProperty rather than the property setters, so no
                 // validation rules run while loading and the values are not flagged as user edits.
