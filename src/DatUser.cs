@@ -175,7 +175,7 @@ namespace BRARORIA.EHR.Library
 
             if (Password.Length != "20afc63422f93c1d3adf1ba1802f9049".Length)
             {
-                Password = "123456".GetMd5Hash();
+                Password = Password.GetMd5Hash();
             }
 
             if (Email != null && !Regex.IsMatch(Email, @"^\s*([A-Za-z0-9_-]+(\.\w+)*@([\w-]+\.)+\w{2,3})\s*$"))

@@ -61,7 +61,7 @@ public class BusinessLayerTests
     }
 
     [Fact]
-    public void UserSaveStoresTheDefaultPasswordAndTheExpiry()
+    public void UserSaveStoresTheHashedPasswordAndTheExpiry()
     {
         var u = NewUser();
         u.Password = "secret";
@@ -71,7 +71,7 @@ public class BusinessLayerTests
         u.Save();
 
         var read = DatUser.Get(u.UserID);
-        Assert.Equal("e10adc3949ba59abbe56e057f20f883e", read.Password);
+        Assert.Equal("5ebe2294ecd0e0f08eab7690d2a6ee69", read.Password);
         Assert.False(read.IsExpire);
         Assert.InRange(read.CreateDate, before, DateTime.Now);
 
