@@ -1,6 +1,10 @@
 using System.Linq;
 using lite;
 
+// The test classes run one after another: run in parallel under Mono, every test once failed in CI
+// with "Method has zero rva" at its first Assert.Equal.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>Test data: gives every string column of an entity a short value, so its required rules hold.</summary>
 static class Fill
 {
